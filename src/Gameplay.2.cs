@@ -67,7 +67,7 @@ public partial class Gameplay : BaseMenu
 			this.customers[1].transform.Find("RecipeBox").Find("3").gameObject.SetActive(true);
 			this.customers[1].GetComponent<CustomerRecipe>().recipeName5 = this.recipeList[randValue2- 1];
 			this.customers[1].GetComponent<CustomerRecipe>().value += recipeValue[randValue2 - 1];
-			this.customers[1].GetComponent<CustomerRecipe>().recipeTwoCounter = 3;
+			this.customers[1].GetComponent<CustomerRecipe>().recipeThreeCounter = 3;
 		}
 
 		this.customers[1].SetActive(true);
@@ -139,7 +139,7 @@ public partial class Gameplay : BaseMenu
 			this.customers[2].transform.Find("RecipeBox").Find("3").gameObject.SetActive(true);
 			this.customers[2].GetComponent<CustomerRecipe>().recipeName5 = this.recipeList[randValue2- 1];
 			this.customers[2].GetComponent<CustomerRecipe>().value += recipeValue[randValue2 - 1];
-			this.customers[2].GetComponent<CustomerRecipe>().recipeTwoCounter = 3;
+			this.customers[2].GetComponent<CustomerRecipe>().recipeThreeCounter = 3;
 		}
 
 		this.customers[2].SetActive(true);

@@ -311,8 +311,8 @@ public partial class Gameplay : BaseMenu
 		StartCoroutine (ShowStar (starThree, 2.5f));
 
 		/// Stars
-		if (PlayerPrefs.GetInt ("Stars" + GameManager.Instance.currentLevel) < 3) {
-			PlayerPrefs.SetInt ("Stars" + GameManager.Instance.currentLevel, 3);
+		if (PlayerPrefs.GetInt (GameManager.Instance.currentLevel + "STARS") < 3) {
+			PlayerPrefs.SetInt (GameManager.Instance.currentLevel + "STARS", 3);
 		}
 
 		if (GameManager.Instance.currentLevel == PlayerPrefs.GetInt ("UNLOCKED_LEVELS")) {

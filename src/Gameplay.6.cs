@@ -3,10 +3,6 @@ using UnityEngine.UI;
 
 
 public partial class Gameplay : BaseMenu {
-	[Header("MarketReferences")]
-	[Space (10)]
-	public GameObject Market;
-
 public void PriceCheckAndDim () {
 
     // Strawberry

@@ -12,7 +12,7 @@ public partial class Gameplay : BaseMenu
 		case "Strawberry":
 
 			if (PlayerPrefs.GetInt ("StrawberryUpgrade") == 0) {
-				upgradeDialog.transform.Find ("Panel").transform.Find ("Tag").gameObject.GetComponent<UnityEngine.UI.Text> ().text = "Potato";
+				upgradeDialog.transform.Find ("Panel").transform.Find ("Tag").gameObject.GetComponent<UnityEngine.UI.Text> ().text = "Strawberry";
 				upgradeDialog.transform.Find ("Panel").transform.Find ("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text> ().text = item.transform.Find ("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text> ().text;
 				upgradeDialog.transform.Find ("Panel").transform.Find ("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text> ().text = item.transform.Find ("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text> ().text;
 				upgradeDialog.transform.Find ("Panel").transform.Find ("BeforeValue").transform.Find ("CoinImage").gameObject.SetActive (true);
@@ -35,7 +35,7 @@ public partial class Gameplay : BaseMenu
 			break;
 		case "Chocolate":
 			if(PlayerPrefs.GetInt("ChocolateUpgrade")==0){
-				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Fish";
+				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Chocolate";
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").transform.Find ("CoinImage").gameObject.SetActive (true);
@@ -58,7 +58,7 @@ public partial class Gameplay : BaseMenu
 			break;
 		case "Sprinkles":
 			if(PlayerPrefs.GetInt("SprinklesUpgrade")==0){
-				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Carrot";
+				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Sprinkles";
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").transform.Find ("CoinImage").gameObject.SetActive (true);
@@ -81,7 +81,7 @@ public partial class Gameplay : BaseMenu
 			break;
 		case "Marshmallows":
 			if(PlayerPrefs.GetInt("MarshmallowsUpgrade")==0){
-				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Paratha";
+				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Marshmallows";
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").transform.Find ("CoinImage").gameObject.SetActive (true);
@@ -104,7 +104,7 @@ public partial class Gameplay : BaseMenu
 			break;
 		case "Tray":
 			if(PlayerPrefs.GetInt("TrayUpgrade")==0){
-				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Karahi";
+				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Tray";
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").transform.Find ("CoinImage").gameObject.SetActive (false);
@@ -127,7 +127,7 @@ public partial class Gameplay : BaseMenu
 			break;
 		case "Donuts":
 			if(PlayerPrefs.GetInt("DonutsUpgrade")==0){
-				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Cooker";
+				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Donuts";
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").transform.Find ("CoinImage").gameObject.SetActive (false);
@@ -150,7 +150,7 @@ public partial class Gameplay : BaseMenu
 			break;
 		case "Blender":
 			if(PlayerPrefs.GetInt("BlenderUpgrade")==0){
-				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Tawa";
+				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Blender";
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").transform.Find ("CoinImage").gameObject.SetActive (false);
@@ -173,7 +173,7 @@ public partial class Gameplay : BaseMenu
 			break;
 		case "Shake":
 			if(PlayerPrefs.GetInt("ShakeUpgrade")==0){
-				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Chicken";
+				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Shake";
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").transform.Find ("CoinImage").gameObject.SetActive (true);
@@ -196,7 +196,7 @@ public partial class Gameplay : BaseMenu
 			break;
 		case "Churo":
 			if(PlayerPrefs.GetInt("ChuroUpgrade")==0){
-				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Saag";
+				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Churo";
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").transform.Find ("CoinImage").gameObject.SetActive (true);
@@ -221,7 +221,7 @@ public partial class Gameplay : BaseMenu
 			break;
 		case "DonutsPrice":
 			if(PlayerPrefs.GetInt("DonutsPriceUpgrade")==0){
-				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "Kabab";
+				upgradeDialog.transform.Find("Panel").transform.Find("Tag").gameObject.GetComponent<UnityEngine.UI.Text>().text = "DonutsPrice";
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("BeforeValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text = item.transform.Find("AfterValue").gameObject.GetComponent<UnityEngine.UI.Text>().text;
 				upgradeDialog.transform.Find("Panel").transform.Find("BeforeValue").transform.Find ("CoinImage").gameObject.SetActive (true);

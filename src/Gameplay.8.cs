@@ -22,6 +22,8 @@ public partial class Gameplay : BaseMenu
     /// itemPrice and upgradeDialog rather than derived from the key, so those must already show the
     /// chosen item when this runs.
     /// </summary>
+    private Dictionary<string, int> bi;
+
     public void OnUpgradeBtn(GameObject item)
     {
         string price = item.GetComponent<Text>().text;

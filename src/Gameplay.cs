@@ -148,9 +148,9 @@ public partial class Gameplay : BaseMenu
         recipeValue[11] = PlayerPrefs.GetInt("PriceWithSprinkles");
 
 
-        GameManager.Instance.currentLevel = GameManager.Instance.selectedLevel.GetComponent<LevelProperties>().levelNumber;
-        totalCustomersInLevel.text = GameManager.Instance.selectedLevel.GetComponent<LevelProperties>().totalCustomersInLevel.ToString();
-        levelNumber.text = GameManager.Instance.selectedLevel.GetComponent<LevelProperties>().levelNumber.ToString();
+        GameManager.Instance.currentLevel = GameManager.Instance.selectedLevel.GetComponent<LevelPropertiesBurgerScene>().levelNumber;
+        totalCustomersInLevel.text = GameManager.Instance.selectedLevel.GetComponent<LevelPropertiesBurgerScene>().totalCustomersInLevel.ToString();
+        levelNumber.text = GameManager.Instance.selectedLevel.GetComponent<LevelPropertiesBurgerScene>().levelNumber.ToString();
 
 
         isChefLeftHandFree = true;

@@ -46,7 +46,7 @@ public class LevelPropertiesBurgerScene : MonoBehaviour {
 			Debug.Log ("NOT HAS KEY CREATING.....");
 			Debug.Log (gameObject.name +"Unlock_Level");
         } 
-        else if (PlayerPrefs.GetInt ("UNLOCKED_LEVELS_BURGER") == int.Parse (gameObject.name) && PlayerPrefs.GetInt (gameObject.name +"Unlock_Level") == 0) {
+        else if (PlayerPrefs.GetInt ("UNLOCKED_LEVELS") == int.Parse (gameObject.name) && PlayerPrefs.GetInt (gameObject.name +"Unlock_Level") == 0) {
 			Debug.Log ("CREATED HAS KEY");
 			Debug.Log (gameObject.name +"Unlock_Level");
 			PlayerPrefs.SetInt (gameObject.name + "Unlock_Level", 1);
@@ -54,11 +54,11 @@ public class LevelPropertiesBurgerScene : MonoBehaviour {
 			gameObject.GetComponent<TweenScale>().PlayForward();
 			PlayerPrefs.Save ();
         }
-		int somename = PlayerPrefs.GetInt ("UNLOCKED_LEVELS_BURGER");
-		Debug.Log (PlayerPrefs.GetInt ("UNLOCKED_LEVELS_BURGER"));
+		int somename = PlayerPrefs.GetInt ("UNLOCKED_LEVELS");
+		Debug.Log (PlayerPrefs.GetInt ("UNLOCKED_LEVELS"));
 		// The name must parse as an integer. With 3 levels unlocked, buttons 1 to 3 become
 		// interactable and only button 3 gets the particle.
-		if (int.Parse (gameObject.name) <= PlayerPrefs.GetInt ("UNLOCKED_LEVELS_BURGER")) {
+		if (int.Parse (gameObject.name) <= PlayerPrefs.GetInt ("UNLOCKED_LEVELS")) {
 			GetComponent<Button> ().interactable = true;
 		}
 		if (gameObject.name == somename.ToString ()) {

@@ -1,0 +1,28 @@
+/*
+ * One customer window's order: recipeName for one item, recipeName1-2 for two, recipeName3-5 for
+ * three; CustomerID is 1 (middle), 2 (right) or 3 (left).
+ */
+using UnityEngine;
+
+public class CustomerRecipe : MonoBehaviour
+{
+    public string recipeName;
+    public string recipeName1;
+    public string recipeName2;
+    public string recipeName3;
+    public string recipeName4;
+    public string recipeName5;
+    public int value;
+    public int recipeTwoCounter;
+    public int recipeThreeCounter;
+    public int CustomerID;
+
+    /// <summary>
+    /// The order box whose items are ticked: RecipeBox/3 while a three-item order is open, else
+    /// RecipeBox/2.
+    /// </summary>
+    public GameObject typeTwo
+    {
+        get { return transform.Find("RecipeBox").Find(string.IsNullOrEmpty(recipeName3) ? "2" : "3").gameObject; }
+    }
+}
