@@ -22,6 +22,7 @@ public partial class Gameplay : BaseMenu
                     if (PlayerPrefs.GetInt("CameraTutorial") == 0)
                     {
                         tutorial.transform.Find("Pic7").gameObject.SetActive(false);
+                        tutorial.SetActive(false);
                         PlayerPrefs.SetInt("CameraTutorial", 1);
                         PlayerPrefs.Save();
                         Time.timeScale = 1f;

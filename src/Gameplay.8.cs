@@ -471,6 +471,7 @@ public partial class Gameplay : BaseMenu
         {
             // Starts the camera animation that FirstPic stops 0.9 seconds later.
             camera.GetComponent<Animator>().enabled = true;
+            tutorial.SetActive(true);
             StartCoroutine(FirstPic());
             pauseButton.SetActive(false);
             // Disables the recipe buttons named 2 through 12, eleven in all, so only
