@@ -19,8 +19,8 @@ public class GameManager : Singleton<GameManager>
     public bool rightWindowEngaged;
     public bool leftWindowEngaged;
     public GameObject selectedLevel;
-    public Food rightHandFood;
-    public Food leftHandFood;
+    public Food rightHandFood = new Food();
+    public Food leftHandFood = new Food();
 
     void Start()
     {
