@@ -259,9 +259,7 @@ public static class Scenes
         gp.placeTables = new GameObject[3];
         for (int i = 0; i < 3; i++)
         {
-            var cutting = Make("SlicingTable" + (i + 1), tables);
-            Picture(cutting).color = new Color(1f, 1f, 1f, 0f);
-            Animations(cutting, 2, "Chopping", 4);
+            var cutting = Table("SlicingTable" + (i + 1), tables, "Chopping");
             var board = cutting.AddComponent<CuttingBoard>();
             board.ID = i;
             board.Chef_Index = 7;
@@ -275,9 +273,7 @@ public static class Scenes
             }
             gp.cuttingTables[i] = cutting;
 
-            var mixing = Make("MixingTable" + (i + 1), tables);
-            Picture(mixing).color = new Color(1f, 1f, 1f, 0f);
-            Animations(mixing, 2, "Mixing", 4);
+            var mixing = Table("MixingTable" + (i + 1), tables, "Mixing");
             var mixer = mixing.AddComponent<MixingBoard>();
             mixer.ID = i;
             mixer.Chef_Index = 7;
@@ -290,6 +286,15 @@ public static class Scenes
         gp.dustBin = bin;
         gp.dustBinCap = Make("Cap", bin);
         Tween<TweenPosition>(gp.dustBinCap);
+    }
+
+    // A table shows the food on it through its Image, hidden while the table is empty.
+    static GameObject Table(string name, GameObject parent, string animation)
+    {
+        var go = Make(name, parent);
+        Picture(go).color = new Color(1f, 1f, 1f, 0f);
+        Animations(go, 2, animation, 4);
+        return go;
     }
 
     static void BuildFoods(Gameplay gp)
@@ -352,27 +357,28 @@ public static class Scenes
         Click(Make("Home", gp.pauseDialog), gp.Home);
         Click(Make("Retry", gp.pauseDialog), gp.RetryORNext);
 
-        gp.failDialog = Dialog("FailDialog");
-        var failed = Make("Customers", gp.failDialog);
-        Label("served", failed);
-        Label("total", failed);
-        Click(Make("Retry", gp.failDialog), gp.RetryORNext);
-        Click(Make("Home", gp.failDialog), gp.Home);
-
-        gp.passDialog = Dialog("PassDialog");
-        var passed = Make("Customers", gp.passDialog);
-        Label("served", passed);
-        Label("total", passed);
+        gp.failDialog = EndDialog(gp, "FailDialog", "Retry");
+        gp.passDialog = EndDialog(gp, "PassDialog", "Next");
         Label("coins", Make("Coins", gp.passDialog));
         gp.starOne = Make("Star1", gp.passDialog, false);
         gp.starTwo = Make("Star2", gp.passDialog, false);
         gp.starThree = Make("Star3", gp.passDialog, false);
-        Click(Make("Next", gp.passDialog), gp.RetryORNext);
-        Click(Make("Home", gp.passDialog), gp.Home);
 
         gp.RateUsDialog = Dialog("RateUsDialog");
         Click(Make("Yes", gp.RateUsDialog), gp.RateUsYes);
         Click(Make("No", gp.RateUsDialog), gp.RateUsNo);
+    }
+
+    // The level's end: served and total customers, play again, or home.
+    static GameObject EndDialog(Gameplay gp, string name, string again)
+    {
+        var go = Dialog(name);
+        var customers = Make("Customers", go);
+        Label("served", customers);
+        Label("total", customers);
+        Click(Make(again, go), gp.RetryORNext);
+        Click(Make("Home", go), gp.Home);
+        return go;
     }
 
     static void BuildMarket(Gameplay gp)

@@ -74,7 +74,8 @@ public class ScreenTests : GameTest
     public void RatingNoGoesOnToThePassDialog()
     {
         StartLevel(1);
-        GameManager.Instance.rateUsCount = 1;
+        ServeLevelOne();
+        Tap("PassDialog/Next", "1", "Briefing/Play");
         ServeLevelOne();
         Tap("RateUsDialog/No");
         Assert.True(Active("PassDialog"));
@@ -94,7 +95,7 @@ public class ScreenTests : GameTest
         Assert.False(Active("PauseDialog"));
         Assert.Equal(1f, Time.timeScale);
         Tap("HUD/PauseButton", "PauseDialog/Retry");
-        Assert.Single(Output.Split('\n').Where(l => l.StartsWith("[ConsoliAds] interstitial")));
+        Assert.Single(Output.Split('\n'), l => l.StartsWith("[ConsoliAds] interstitial"));
         Assert.True(Part<Button>("1").interactable);
 
         Tap("1", "Briefing/Play", "HUD/PauseButton", "PauseDialog/Home");
