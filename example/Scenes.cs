@@ -126,6 +126,7 @@ public static class Scenes
         if (GameManager.Instance.selectedLevel != null) UnityEngine.Object.Destroy(GameManager.Instance.selectedLevel);
         GameManager.Instance.selectedLevel = button;
         UnityEngine.Object.DontDestroyOnLoad(button);
+        button.SetActive(false);
         SceneManager.LoadScene("Gameplay");
     }
 
