@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class SpriteAnimation : MonoBehaviour
 {
     public Sprite[] frames;
-    public float frameTime = 0.5f;
+    const float frameTime = 0.5f;
     float elapsed;
 
     public void ResetToBeginning()

@@ -21,9 +21,9 @@ namespace UnityEngine
         internal bool destroyed;
         public virtual string name { get; set; }
 
-        public static void Destroy(Object obj) { Engine.Destroy((obj as Component)?.gameObject ?? (GameObject)obj); }
+        public static void Destroy(Object obj) { Engine.Destroy((GameObject)obj); }
 
-        public static void DontDestroyOnLoad(Object target) { ((target as Component)?.gameObject ?? (GameObject)target).persistent = true; }
+        public static void DontDestroyOnLoad(Object target) { ((GameObject)target).persistent = true; }
 
         // As in Unity, a destroyed object compares equal to null.
         public static bool operator ==(Object a, Object b) { return ReferenceEquals(a, b) || ((a is null || a.destroyed) && (b is null || b.destroyed)); }
