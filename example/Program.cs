@@ -34,17 +34,21 @@ public static class Program
 
     static void Run(string command, string argument)
     {
-        if (argument == null && command != "back" && command != "prefs") throw new ArgumentException(command + " needs an argument");
         switch (command)
         {
-            case "load": Host.Load(argument); break;
-            case "tap": Host.Tap(argument); break;
-            case "wait": Host.Wait(float.Parse(argument, CultureInfo.InvariantCulture)); break;
+            case "load": Host.Load(Need(command, argument)); break;
+            case "tap": Host.Tap(Need(command, argument)); break;
+            case "wait": Host.Wait(float.Parse(Need(command, argument), CultureInfo.InvariantCulture)); break;
             case "back": Host.Back(); break;
-            case "anim": Host.Anim(argument); break;
-            case "show": Host.Show(argument); break;
+            case "anim": Host.Anim(Need(command, argument)); break;
+            case "show": Host.Show(Need(command, argument)); break;
             case "prefs": Host.Prefs(); break;
             default: throw new ArgumentException("unknown command " + command);
         }
+    }
+
+    static string Need(string command, string argument)
+    {
+        return argument ?? throw new ArgumentException(command + " needs an argument");
     }
 }
