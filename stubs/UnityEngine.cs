@@ -224,9 +224,9 @@ namespace UnityEngine
             Time.unscaledTime += FrameTime;
             Time.time += Time.deltaTime;
             foreach (var b in behaviours.ToArray())
-                if (!b.started && !b.destroyed && b.isActiveAndEnabled) { b.started = true; b.Message("Start"); }
+                if (!b.started && b.isActiveAndEnabled) { b.started = true; b.Message("Start"); }
             foreach (var b in behaviours.ToArray())
-                if (!b.destroyed && b.isActiveAndEnabled) b.Message("Update");
+                if (b.isActiveAndEnabled) b.Message("Update");
             foreach (var p in invokes.Where(p => p.due <= Time.time).OrderBy(p => p.due).ToArray())
                 if (invokes.Remove(p) && !p.owner.destroyed) p.owner.Message(p.method);
             foreach (var c in coroutines.ToArray())
