@@ -29,12 +29,14 @@ public static class Host
     }
 
     /// <summary>Clicks the button at path, as Unity's event system does: only a button that is
-    /// active in the hierarchy, enabled and interactable takes the click.</summary>
+    /// active in the hierarchy, enabled and interactable, whose own picture (if any) is enabled,
+    /// takes the click.</summary>
     public static bool Tap(string path)
     {
         var go = Find(path);
         var button = go.GetComponent<Button>() ?? throw new ArgumentException(path + " has no button");
-        bool reached = go.activeInHierarchy && button.enabled && button.interactable;
+        var image = go.GetComponent<Image>();
+        bool reached = go.activeInHierarchy && button.enabled && button.interactable && (image == null || image.enabled);
         if (reached) button.onClick.Invoke();
         else Console.WriteLine(path + " ignores the tap");
         Engine.Step();

@@ -20,7 +20,8 @@ public static class Scenes
         "Cupcake", "Pancake", "MarshmallowDonut", "Donut", "SprinklesDonut"
     };
 
-    public static readonly int[] CustomersInLevel = { 3, 3, 4, 4, 5, 5, 6, 6, 7, 7, 8, 8 };
+    // Level 1 is the first run's tutorial level: it ends with the tutorial's one customer.
+    public static readonly int[] CustomersInLevel = { 1, 3, 4, 4, 5, 5, 6, 6, 7, 7, 8, 8 };
 
     /// <summary>Creates the objects that live across scenes and loads SelectionScene.</summary>
     public static void Start()

@@ -138,7 +138,7 @@ public partial class Gameplay : BaseMenu
                                 // and AfterValue; for example, 10 and 4 give PriceWithChocolate
                                 // 14. PriceDonut is read at purchase time, and nothing here
                                 // updates the sum if PriceDonut changes later.
-                                PlayerPrefs.SetInt("PriceWithChocolate", PlayerPrefs.GetInt("PriceDonut") + int.Parse((upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text).ToString()));
+                                PlayerPrefs.SetInt("PriceWithChocolate", PlayerPrefs.GetInt("PriceDonut", recipeValue[10]) + int.Parse((upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text).ToString()));
                                 // In this case the value is stored before OnCrossBtn runs, while
                                 // the dialog is still open.
                                 OnCrossBtn();

@@ -136,16 +136,16 @@ public partial class Gameplay : BaseMenu
         }
         GameManager.Instance.rightWindowEngaged = false;
         GameManager.Instance.leftWindowEngaged = false;
-        GameManager.Instance.rightWindowEngaged = false;
+        GameManager.Instance.middleWindowEngaged = false;
         SoundManager.Instance.PlayBackGround(1);
 
-        recipeValue[1] = PlayerPrefs.GetInt("PriceWithStrawberry");
-        recipeValue[2] = PlayerPrefs.GetInt("PriceChuro");
-        recipeValue[3] = PlayerPrefs.GetInt("PriceDrink");
-        recipeValue[4] = PlayerPrefs.GetInt("PriceWithChocolate");
-        recipeValue[9] = PlayerPrefs.GetInt("PriceWithMarshallows");
-        recipeValue[10] = PlayerPrefs.GetInt("PriceDonut");
-        recipeValue[11] = PlayerPrefs.GetInt("PriceWithSprinkles");
+        recipeValue[1] = PlayerPrefs.GetInt("PriceWithStrawberry", recipeValue[1]);
+        recipeValue[2] = PlayerPrefs.GetInt("PriceChuro", recipeValue[2]);
+        recipeValue[3] = PlayerPrefs.GetInt("PriceDrink", recipeValue[3]);
+        recipeValue[4] = PlayerPrefs.GetInt("PriceWithChocolate", recipeValue[4]);
+        recipeValue[9] = PlayerPrefs.GetInt("PriceWithMarshallows", recipeValue[9]);
+        recipeValue[10] = PlayerPrefs.GetInt("PriceDonut", recipeValue[10]);
+        recipeValue[11] = PlayerPrefs.GetInt("PriceWithSprinkles", recipeValue[11]);
 
 
         GameManager.Instance.currentLevel = GameManager.Instance.selectedLevel.GetComponent<LevelPropertiesBurgerScene>().levelNumber;

@@ -329,7 +329,8 @@ namespace UnityEngine
         }
 
         public static IEnumerable<KeyValuePair<string, int>> All { get { return Values; } }
-        public static int GetInt(string key) { return Values.TryGetValue(key, out int value) ? value : 0; }
+        public static int GetInt(string key) { return GetInt(key, 0); }
+        public static int GetInt(string key, int defaultValue) { return Values.TryGetValue(key, out int value) ? value : defaultValue; }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
         public static void SetInt(string key, int value) { Values[key] = value; }
         public static void Save() { File.WriteAllLines(path, All.Select(p => p.Key + "=" + p.Value)); }

@@ -87,14 +87,11 @@ public abstract class GameTest : IDisposable
         }
     }
 
-    /// <summary>Serves every customer of a level-one game, waiting for each to walk in.</summary>
+    /// <summary>Serves the one customer of a level-one game and waits for the level's end.</summary>
     protected static void ServeLevelOne()
     {
-        for (int i = 0; i < 3; i++)
-        {
-            Cook("GlazedDonut");
-            Tap("Customers/Middle");
-            Host.Wait(6f);
-        }
+        Cook("GlazedDonut");
+        Tap("Customers/Middle");
+        Host.Wait(6f);
     }
 }

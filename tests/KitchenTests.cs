@@ -53,16 +53,16 @@ public class KitchenTests : GameTest
     [Fact]
     public void AnUnservedCustomerRunsOutOfPatienceAndTheNextComes()
     {
-        StartLevel(1);
+        StartLevel(2);
         Host.Wait(20f);
         float fill = Part<Image>("Customers/Middle/ProgressBar/Bar").fillAmount;
         Assert.InRange(fill, 0.4f, 0.6f);
         Host.Wait(22f);
         Assert.False(Active("Customers/Middle"));
-        Assert.Equal("1", Text("HUD/VisitedCustomers"));
+        Assert.Equal("2", Text("HUD/VisitedCustomers"));
         Host.Wait(6f);
         Assert.True(Active("Customers/Middle"));
-        Assert.Equal("2", Text("HUD/VisitedCustomers"));
+        Assert.Equal("3", Text("HUD/VisitedCustomers"));
         Assert.InRange(Part<Image>("Customers/Middle/ProgressBar/Bar").fillAmount, 0.9f, 1f);
     }
 
@@ -93,6 +93,9 @@ public class KitchenTests : GameTest
         Assert.False(Host.Tap("Foods/ChocolateDonut"));
         Assert.True(Game.isChefRightHandFree);
         Assert.False(Host.Tap("Stoves/Cooker4"));
+        Tap("Foods/StrawberryDonut");
+        Assert.False(Host.Tap("Tables/SlicingTable3"));
+        Assert.False(Game.isChefRightHandFree);
     }
 
     [Fact]
@@ -175,12 +178,13 @@ public class KitchenTests : GameTest
     }
 
     [Fact]
-    public void ServingTicksATwoItemOrderAndPaysItsValueWhenComplete()
+    public void ServingTicksATwoItemOrderAndPaysItsSceneValueWhenComplete()
     {
-        StartLevel(3, "CameraTutorial=1 AvailableRecipes=1 PriceWithStrawberry=12");
+        StartLevel(3, "CameraTutorial=1 AvailableRecipes=1");
         Host.Wait(1f);
         var order = Part<CustomerRecipe>("Customers/Middle");
         int value = order.value;
+        Assert.Equal(("StrawberryDonut", "StrawberryDonut", 24), (order.recipeName1, order.recipeName2, value));
         Assert.Equal(Game.recipeValue[System.Array.IndexOf(Game.recipeList, order.recipeName1)] + Game.recipeValue[System.Array.IndexOf(Game.recipeList, order.recipeName2)], value);
 
         Cook(order.recipeName1);

@@ -14,9 +14,9 @@ public class ScreenTests : GameTest
         Host.Wait(3f);
 
         Assert.True(Active("PassDialog"));
-        Assert.Equal(("3", "3", "30"), (Text("PassDialog/Customers/served"), Text("PassDialog/Customers/total"), Text("PassDialog/Coins/coins")));
+        Assert.Equal(("1", "1", "10"), (Text("PassDialog/Customers/served"), Text("PassDialog/Customers/total"), Text("PassDialog/Coins/coins")));
         Assert.True(Active("PassDialog/Star3"));
-        Assert.Equal(35, PlayerPrefs.GetInt("TotalCoins"));
+        Assert.Equal(15, PlayerPrefs.GetInt("TotalCoins"));
         Assert.Equal(3, PlayerPrefs.GetInt("1STARS"));
         Assert.Equal(2, PlayerPrefs.GetInt("UNLOCKED_LEVELS"));
 
@@ -42,7 +42,7 @@ public class ScreenTests : GameTest
         Host.Wait(160f);
         Assert.True(Active("FailDialog"));
         Assert.False(Active("PassDialog"));
-        Assert.Equal(("0", "3"), (Text("FailDialog/Customers/served"), Text("FailDialog/Customers/total")));
+        Assert.Equal(("0", "1"), (Text("FailDialog/Customers/served"), Text("FailDialog/Customers/total")));
         Assert.Equal(1, PlayerPrefs.GetInt("UNLOCKED_LEVELS"));
     }
 
@@ -90,7 +90,7 @@ public class ScreenTests : GameTest
         Tap("HUD/PauseButton");
         Assert.True(Active("PauseDialog"));
         Assert.Equal(0f, Time.timeScale);
-        Assert.Equal(("1", "3"), (Text("PauseDialog/Served"), Text("PauseDialog/Total")));
+        Assert.Equal(("1", "1"), (Text("PauseDialog/Served"), Text("PauseDialog/Total")));
         Tap("PauseDialog/Resume");
         Assert.False(Active("PauseDialog"));
         Assert.Equal(1f, Time.timeScale);
@@ -98,7 +98,10 @@ public class ScreenTests : GameTest
         Assert.Single(Output.Split('\n'), l => l.StartsWith("[ConsoliAds] interstitial"));
         Assert.True(Part<Button>("1").interactable);
 
-        Tap("1", "Briefing/Play", "HUD/PauseButton", "PauseDialog/Home");
+        Tap("1", "Briefing/Play");
+        Host.Wait(1f);
+        Assert.True(Active("Customers/Middle"));
+        Tap("HUD/PauseButton", "PauseDialog/Home");
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal(new[] { "SoundManager", "GameManager", "MenuManager", "1" }, Engine.Roots.Select(r => r.name));
         Assert.False(GameManager.Instance.middleWindowEngaged);
@@ -169,7 +172,7 @@ public class ScreenTests : GameTest
     }
 
     [Fact]
-    public void AnUnaffordableUpgradeChangesNothing()
+    public void AnUnaffordableUpgradeChangesNothingUntilItIsPaid()
     {
         StartLevel(1, "CameraTutorial=1 TotalCoins=100");
         Tap("HUD/MarketButton", "Market/Chocolate");
@@ -180,6 +183,11 @@ public class ScreenTests : GameTest
         Assert.Equal(0, PlayerPrefs.GetInt("UpgradeCount"));
         Assert.True(Active("UpgradeDialog/Panel"));
         Assert.False(Part<Button>("Market/Chocolate").interactable);
+
+        // Paid on a new save, chocolate adds its 4 to the scene's donut price of 30.
+        PlayerPrefs.SetInt("TotalCoins", 100);
+        Tap("UpgradeDialog/Panel/Buy");
+        Assert.Equal((40, 34), (PlayerPrefs.GetInt("TotalCoins"), PlayerPrefs.GetInt("PriceWithChocolate")));
     }
 
     [Fact]
@@ -245,6 +253,10 @@ public class ScreenTests : GameTest
         Assert.Equal(1, PlayerPrefs.GetInt("CameraTutorial"));
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal("10", Text("HUD/Coins"));
+        Host.Wait(6f);
+        Assert.True(Active("PassDialog"));
+        Tap("PassDialog/Next");
+        Assert.True(Part<Button>("2").interactable);
     }
 
     [Fact]
