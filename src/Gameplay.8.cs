@@ -15,6 +15,8 @@ using System.Collections.Generic;
 
 public partial class Gameplay : BaseMenu
 {
+    private Dictionary<string, int> bi;
+
     /// <summary>
     /// The lookup key is the clicked object's Text content, not its name, so the label must read
     /// exactly one of the ten dictionary keys. Any other text skips every purchase branch, though
@@ -22,8 +24,6 @@ public partial class Gameplay : BaseMenu
     /// itemPrice and upgradeDialog rather than derived from the key, so those must already show the
     /// chosen item when this runs.
     /// </summary>
-    private Dictionary<string, int> bi;
-
     public void OnUpgradeBtn(GameObject item)
     {
         string price = item.GetComponent<Text>().text;
