@@ -303,12 +303,12 @@ public static class Scenes
     {
         var foods = Make("Foods");
         // recipe index = food index; terminal, stove, cutter or karahi animation, tawa animation,
-        // level that opens it (0: open from the start).
+        // level that opens it (0: open from the start; else the level from which customers order it).
         var data = new (string terminal, string stove, int cutter, int tawa, int level)[]
         {
             ("direct", "cooker", 0, 0, 0), ("cutter", "cooker", 0, 0, 0), ("direct", "karahi", 0, 0, 0),
-            ("mixing", "tawa", 0, 0, 0), ("direct", "tawa", 0, 1, 7), ("mixing", "cooker", 1, 0, 8),
-            ("cutter", "tawa", 1, 0, 9)
+            ("mixing", "tawa", 0, 0, 0), ("direct", "tawa", 0, 1, 6), ("mixing", "cooker", 1, 0, 7),
+            ("cutter", "tawa", 1, 0, 8), ("direct", "karahi", 1, 0, 9)
         };
         gp.foodsList = new GameObject[data.Length];
         for (int i = 0; i < data.Length; i++)

@@ -1,6 +1,6 @@
 /*
  * One customer window's order: recipeName for one item, recipeName1-2 for two, recipeName3-5 for
- * three; CustomerID is 1 (middle), 2 (right) or 3 (left).
+ * three (a served item's name is cleared); CustomerID is 1 (middle), 2 (right) or 3 (left).
  */
 using UnityEngine;
 
@@ -18,11 +18,11 @@ public class CustomerRecipe : MonoBehaviour
     public int CustomerID;
 
     /// <summary>
-    /// The order box whose items are ticked: RecipeBox/3 while a three-item order is open, else
+    /// The order box whose items are ticked: RecipeBox/3 while a three-item order is shown, else
     /// RecipeBox/2.
     /// </summary>
     public GameObject typeTwo
     {
-        get { return transform.Find("RecipeBox").Find(string.IsNullOrEmpty(recipeName3) ? "2" : "3").gameObject; }
+        get { return transform.Find("RecipeBox").Find(transform.Find("RecipeBox").Find("3").gameObject.activeSelf ? "3" : "2").gameObject; }
     }
 }

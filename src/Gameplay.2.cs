@@ -11,7 +11,7 @@ public partial class Gameplay : BaseMenu
 		{
 			int randValue;
 
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes"));
+			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[1].transform.Find("RecipeBox").Find("1").Find("Recipe").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 
@@ -26,7 +26,7 @@ public partial class Gameplay : BaseMenu
 		else if(recipeType == 2)
 		{
 			int randValue;
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes"));
+			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[1].transform.Find("RecipeBox").Find("2").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 			this.customers[1].transform.Find("RecipeBox").Find("2").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
@@ -34,7 +34,7 @@ public partial class Gameplay : BaseMenu
 			this.customers[1].GetComponent<CustomerRecipe>().recipeName1 = this.recipeList[randValue- 1];
 			this.customers[1].GetComponent<CustomerRecipe>().value = recipeValue[randValue - 1];
 
-			var randValue1 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+			var randValue1 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 			this.customers[1].transform.Find("RecipeBox").Find("2").Find("Recipe2").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue1 - 1];
 			this.customers[1].transform.Find("RecipeBox").Find("2").Find("Recipe2").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
 			this.customers[1].transform.Find("RecipeBox").Find("2").gameObject.SetActive(true);
@@ -46,7 +46,7 @@ public partial class Gameplay : BaseMenu
 		else if(recipeType == 3)
 		{
 			int randValue;
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes"));
+			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[1].transform.Find("RecipeBox").Find("3").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 			this.customers[1].transform.Find("RecipeBox").Find("3").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
@@ -54,14 +54,14 @@ public partial class Gameplay : BaseMenu
 			this.customers[1].GetComponent<CustomerRecipe>().recipeName3 = this.recipeList[randValue- 1];
 			this.customers[1].GetComponent<CustomerRecipe>().value = recipeValue[randValue - 1];
 
-			var randValue1 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+			var randValue1 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 			this.customers[1].transform.Find("RecipeBox").Find("3").Find("Recipe2").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue1 - 1];
 			this.customers[1].transform.Find("RecipeBox").Find("3").Find("Recipe2").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
 			this.customers[1].transform.Find("RecipeBox").Find("3").gameObject.SetActive(true);
 			this.customers[1].GetComponent<CustomerRecipe>().recipeName4 = this.recipeList[randValue1 - 1];
 			this.customers[1].GetComponent<CustomerRecipe>().value += recipeValue[randValue1 - 1];
 
-			var randValue2 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+			var randValue2 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 			this.customers[1].transform.Find("RecipeBox").Find("3").Find("Recipe3").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue2 - 1];
 			this.customers[1].transform.Find("RecipeBox").Find("3").Find("Recipe3").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
 			this.customers[1].transform.Find("RecipeBox").Find("3").gameObject.SetActive(true);
@@ -84,7 +84,7 @@ public partial class Gameplay : BaseMenu
 		{
 			int randValue;
 
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes"));
+			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[2].transform.Find("RecipeBox").Find("1").Find("Recipe").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 
@@ -99,7 +99,7 @@ public partial class Gameplay : BaseMenu
 		else if(recipeType == 2)
 		{
 			int randValue;
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes"));
+			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[2].transform.Find("RecipeBox").Find("2").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 			this.customers[2].transform.Find("RecipeBox").Find("2").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
@@ -107,7 +107,7 @@ public partial class Gameplay : BaseMenu
 			this.customers[2].GetComponent<CustomerRecipe>().recipeName1 = this.recipeList[randValue- 1];
 			this.customers[2].GetComponent<CustomerRecipe>().value = recipeValue[randValue - 1];
 
-			var randValue1 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+			var randValue1 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 			this.customers[2].transform.Find("RecipeBox").Find("2").Find("Recipe2").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue1 - 1];
 			this.customers[2].transform.Find("RecipeBox").Find("2").Find("Recipe2").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
 			this.customers[2].transform.Find("RecipeBox").Find("2").gameObject.SetActive(true);
@@ -118,7 +118,7 @@ public partial class Gameplay : BaseMenu
 		else if(recipeType == 3)
 		{
 			int randValue;
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes"));
+			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[2].transform.Find("RecipeBox").Find("3").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 			this.customers[2].transform.Find("RecipeBox").Find("3").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
@@ -126,14 +126,14 @@ public partial class Gameplay : BaseMenu
 			this.customers[2].GetComponent<CustomerRecipe>().recipeName3 = this.recipeList[randValue- 1];
 			this.customers[2].GetComponent<CustomerRecipe>().value = recipeValue[randValue - 1];
 
-			var randValue1 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+			var randValue1 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 			this.customers[2].transform.Find("RecipeBox").Find("3").Find("Recipe2").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue1 - 1];
 			this.customers[2].transform.Find("RecipeBox").Find("3").Find("Recipe2").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
 			this.customers[2].transform.Find("RecipeBox").Find("3").gameObject.SetActive(true);
 			this.customers[2].GetComponent<CustomerRecipe>().recipeName4 = this.recipeList[randValue1 - 1];
 			this.customers[2].GetComponent<CustomerRecipe>().value += recipeValue[randValue1 - 1];
 
-			var randValue2 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+			var randValue2 = UnityEngine.Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 			this.customers[2].transform.Find("RecipeBox").Find("3").Find("Recipe3").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue2 - 1];
 			this.customers[2].transform.Find("RecipeBox").Find("3").Find("Recipe3").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
 			this.customers[2].transform.Find("RecipeBox").Find("3").gameObject.SetActive(true);

@@ -82,6 +82,8 @@ public partial class Gameplay : BaseMenu
                 Singleton<GameManager>.Instance.rightHandFood.Terminal = "direct";
                 Singleton<GameManager>.Instance.rightHandFood.Stove = cuttingTables[board.ID].GetComponent<CuttingBoard>().Type;
                 Singleton<GameManager>.Instance.rightHandFood.ID = board.food.ID;
+                Singleton<GameManager>.Instance.rightHandFood.ID_Cutter = board.food.ID_Cutter;
+                Singleton<GameManager>.Instance.rightHandFood.TawaAnimationID = board.food.TawaAnimationID;
                 Singleton<GameManager>.Instance.rightHandFood.recipeName = cuttingTables[board.ID].GetComponent<CuttingBoard>().food.recipeName;
                 for (int i = 0; i < chefs.Length; i++)
                 {
@@ -102,6 +104,8 @@ public partial class Gameplay : BaseMenu
                 Singleton<GameManager>.Instance.leftHandFood.Terminal = "direct";
                 Singleton<GameManager>.Instance.leftHandFood.Stove = cuttingTables[board.ID].GetComponent<CuttingBoard>().Type;
                 Singleton<GameManager>.Instance.leftHandFood.ID = board.food.ID;
+                Singleton<GameManager>.Instance.leftHandFood.ID_Cutter = board.food.ID_Cutter;
+                Singleton<GameManager>.Instance.leftHandFood.TawaAnimationID = board.food.TawaAnimationID;
                 Singleton<GameManager>.Instance.leftHandFood.recipeName = cuttingTables[board.ID].GetComponent<CuttingBoard>().food.recipeName;
                 for (int i = 0; i < chefs.Length; i++)
                 {
@@ -201,6 +205,8 @@ public partial class Gameplay : BaseMenu
                 Singleton<GameManager>.Instance.rightHandFood.Terminal = "direct";
                 Singleton<GameManager>.Instance.rightHandFood.Stove = placeTables[board.ID].GetComponent<MixingBoard>().Type;
                 Singleton<GameManager>.Instance.rightHandFood.ID = board.food.ID;
+                Singleton<GameManager>.Instance.rightHandFood.ID_Cutter = board.food.ID_Cutter;
+                Singleton<GameManager>.Instance.rightHandFood.TawaAnimationID = board.food.TawaAnimationID;
                 Singleton<GameManager>.Instance.rightHandFood.recipeName = placeTables[board.ID].GetComponent<MixingBoard>().food.recipeName;
 
                 for (int i = 0; i < chefs.Length; i++)
@@ -222,6 +228,8 @@ public partial class Gameplay : BaseMenu
                 Singleton<GameManager>.Instance.leftHandFood.Terminal = "direct";
                 Singleton<GameManager>.Instance.leftHandFood.Stove = placeTables[board.ID].GetComponent<MixingBoard>().Type;
                 Singleton<GameManager>.Instance.leftHandFood.ID = board.food.ID;
+                Singleton<GameManager>.Instance.leftHandFood.ID_Cutter = board.food.ID_Cutter;
+                Singleton<GameManager>.Instance.leftHandFood.TawaAnimationID = board.food.TawaAnimationID;
                 Singleton<GameManager>.Instance.leftHandFood.recipeName = placeTables[board.ID].GetComponent<MixingBoard>().food.recipeName;
                 for (int i = 0; i < chefs.Length; i++)
                 {

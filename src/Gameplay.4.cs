@@ -121,11 +121,13 @@ public partial class Gameplay : BaseMenu
                         {
                             Recipe .typeTwo.transform.Find("Recipe1").gameObject.SetActive(false);
                             Recipe .typeTwo.transform.Find("Tick1").gameObject.SetActive(true);
+                            Recipe.recipeName1 = "";
                         }
                         else if (Singleton<GameManager>.Instance.rightHandFood.recipeName == Recipe.recipeName2)
                         {
                             Recipe .typeTwo.transform.Find("Recipe2").gameObject.SetActive(false);
                             Recipe .typeTwo.transform.Find("Tick2").gameObject.SetActive(true);
+                            Recipe.recipeName2 = "";
                         }
                         if (Recipe.recipeTwoCounter == 0)
                         {
@@ -176,11 +178,13 @@ public partial class Gameplay : BaseMenu
                         {
                             Recipe.typeTwo.transform.Find("Recipe1").gameObject.SetActive(false);
                             Recipe.typeTwo.transform.Find("Tick1").gameObject.SetActive(true);
+                            Recipe.recipeName1 = "";
                         }
                         else if (Singleton<GameManager>.Instance.leftHandFood.recipeName == Recipe.recipeName2)
                         {
                             Recipe.typeTwo.transform.Find("Recipe2").gameObject.SetActive(false);
                             Recipe.typeTwo.transform.Find("Tick2").gameObject.SetActive(true);
+                            Recipe.recipeName2 = "";
                         }
                         Recipe.recipeTwoCounter--;
 
@@ -241,16 +245,19 @@ public partial class Gameplay : BaseMenu
                         {
                             Recipe.typeTwo.transform.Find("Recipe1").gameObject.SetActive(false);
                             Recipe.typeTwo.transform.Find("Tick1").gameObject.SetActive(true);
+                            Recipe.recipeName3 = "";
                         }
                         else if (Singleton<GameManager>.Instance.rightHandFood.recipeName == Recipe.recipeName4)
                         {
                             Recipe.typeTwo.transform.Find("Recipe2").gameObject.SetActive(false);
                             Recipe.typeTwo.transform.Find("Tick2").gameObject.SetActive(true);
+                            Recipe.recipeName4 = "";
                         }
                         else if (Singleton<GameManager>.Instance.rightHandFood.recipeName == Recipe.recipeName5)
                         {
                             Recipe.typeTwo.transform.Find("Recipe3").gameObject.SetActive(false);
                             Recipe.typeTwo.transform.Find("Tick3").gameObject.SetActive(true);
+                            Recipe.recipeName5 = "";
                         }
                         if (Recipe.recipeThreeCounter == 0)
                         {
@@ -301,16 +308,19 @@ public partial class Gameplay : BaseMenu
                         {
                             Recipe.typeTwo.transform.Find("Recipe1").gameObject.SetActive(false);
                             Recipe.typeTwo.transform.Find("Tick1").gameObject.SetActive(true);
+                            Recipe.recipeName3 = "";
                         }
                         else if (Singleton<GameManager>.Instance.leftHandFood.recipeName == Recipe.recipeName4)
                         {
                             Recipe.typeTwo.transform.Find("Recipe2").gameObject.SetActive(false);
                             Recipe.typeTwo.transform.Find("Tick2").gameObject.SetActive(true);
+                            Recipe.recipeName4 = "";
                         }
                         else if (Singleton<GameManager>.Instance.leftHandFood.recipeName == Recipe.recipeName5)
                         {
                             Recipe.typeTwo.transform.Find("Recipe3").gameObject.SetActive(false);
                             Recipe.typeTwo.transform.Find("Tick3").gameObject.SetActive(true);
+                            Recipe.recipeName5 = "";
                         }
                         Recipe.recipeThreeCounter--;
 

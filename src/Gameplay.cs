@@ -509,7 +509,7 @@ public partial class Gameplay : BaseMenu
             }
             else
             {
-                num = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+                num = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
             }
             customers[0].transform.Find("RecipeBox").Find("1").Find("Recipe").GetComponent<Image>().sprite = cookedFoodSprites[num - 1];
             customers[0].transform.Find("RecipeBox").Find("1").gameObject.SetActive(true);
@@ -520,45 +520,45 @@ public partial class Gameplay : BaseMenu
         }
         if (recipeType == 2)
         {
-            int num = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+            int num = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
             customers[0].transform.Find("RecipeBox").Find("2").Find("Recipe1").GetComponent<Image>().sprite = cookedFoodSprites[num - 1];
             customers[0].transform.Find("RecipeBox").Find("2").Find("Recipe1").GetComponent<Image>().SetNativeSize();
             customers[0].transform.Find("RecipeBox").Find("2").gameObject.SetActive(true);
             customers[0].GetComponent<CustomerRecipe>().recipeName1 = recipeList[num - 1];
             customers[0].GetComponent<CustomerRecipe>().value = recipeValue[num - 1];
             C1R1 = customers[0].GetComponent<CustomerRecipe>().value;
-            int num2 = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+            int num2 = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
             customers[0].transform.Find("RecipeBox").Find("2").Find("Recipe2").GetComponent<Image>().sprite = cookedFoodSprites[num2 - 1];
             customers[0].transform.Find("RecipeBox").Find("2").Find("Recipe2").GetComponent<Image>().SetNativeSize();
             customers[0].transform.Find("RecipeBox").Find("2").gameObject.SetActive(true);
             customers[0].GetComponent<CustomerRecipe>().recipeName2 = recipeList[num2 - 1];
             customers[0].GetComponent<CustomerRecipe>().value += recipeValue[num2 - 1];
-            C1R1 += customers[0].GetComponent<CustomerRecipe>().value;
+            C1R1 = customers[0].GetComponent<CustomerRecipe>().value;
             customers[0].GetComponent<CustomerRecipe>().recipeTwoCounter = 2;
         }
         if (recipeType == 3)
         {
-            int num = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+            int num = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
             customers[0].transform.Find("RecipeBox").Find("3").Find("Recipe1").GetComponent<Image>().sprite = cookedFoodSprites[num - 1];
             customers[0].transform.Find("RecipeBox").Find("3").Find("Recipe1").GetComponent<Image>().SetNativeSize();
             customers[0].transform.Find("RecipeBox").Find("3").gameObject.SetActive(true);
             customers[0].GetComponent<CustomerRecipe>().recipeName3 = recipeList[num - 1];
             customers[0].GetComponent<CustomerRecipe>().value = recipeValue[num - 1];
             C1R1 = customers[0].GetComponent<CustomerRecipe>().value;
-            int num2 = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+            int num2 = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
             customers[0].transform.Find("RecipeBox").Find("3").Find("Recipe2").GetComponent<Image>().sprite = cookedFoodSprites[num2 - 1];
             customers[0].transform.Find("RecipeBox").Find("3").Find("Recipe2").GetComponent<Image>().SetNativeSize();
             customers[0].transform.Find("RecipeBox").Find("3").gameObject.SetActive(true);
             customers[0].GetComponent<CustomerRecipe>().recipeName4 = recipeList[num2 - 1];
             customers[0].GetComponent<CustomerRecipe>().value += recipeValue[num2 - 1];
-            C1R1 += customers[0].GetComponent<CustomerRecipe>().value;
-            int num3 = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes"));
+            C1R1 = customers[0].GetComponent<CustomerRecipe>().value;
+            int num3 = Random.Range(1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
             customers[0].transform.Find("RecipeBox").Find("3").Find("Recipe3").GetComponent<Image>().sprite = cookedFoodSprites[num3 - 1];
             customers[0].transform.Find("RecipeBox").Find("3").Find("Recipe3").GetComponent<Image>().SetNativeSize();
             customers[0].transform.Find("RecipeBox").Find("3").gameObject.SetActive(true);
             customers[0].GetComponent<CustomerRecipe>().recipeName5 = recipeList[num3 - 1];
             customers[0].GetComponent<CustomerRecipe>().value += recipeValue[num3 - 1];
-            C1R1 += customers[0].GetComponent<CustomerRecipe>().value;
+            C1R1 = customers[0].GetComponent<CustomerRecipe>().value;
             customers[0].GetComponent<CustomerRecipe>().recipeThreeCounter = 3;
 
         }

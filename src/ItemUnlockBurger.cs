@@ -18,10 +18,10 @@ public class ItemUnlockBurger : MonoBehaviour {
         }
         else//if bool exists
         {
-            // Unlocking needs an existing key and an exact level match. For example, with
-            // myUnlockLevel 4 the first Start only writes 0, and a later Start at level 4 writes 1
-            // and shows the button.
-            if (PlayerPrefs.GetInt("ItemUnlock"+gameObject.name) == 0 && Singleton<GameManager>.Instance.currentLevel == myUnlockLevel)
+            // Unlocking needs an existing key and the unlock level reached. For example, with
+            // myUnlockLevel 4 the first Start only writes 0, and a later Start at level 4 or above
+            // writes 1 and shows the button.
+            if (PlayerPrefs.GetInt("ItemUnlock"+gameObject.name) == 0 && Singleton<GameManager>.Instance.currentLevel >= myUnlockLevel)
             {
                 PlayerPrefs.SetInt("ItemUnlock" + gameObject.name, 1);
                 gameObject.GetComponent<Image>().enabled = true;

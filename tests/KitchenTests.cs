@@ -37,6 +37,7 @@ public class KitchenTests : GameTest
         Host.Wait(1f);
         Assert.True(Active("Customers/Middle/RecipeBox/2"));
         Assert.Equal(2, Part<CustomerRecipe>("Customers/Middle").recipeTwoCounter);
+        Assert.Equal(Part<CustomerRecipe>("Customers/Middle").value, Game.C1R1);
         Host.Wait(5.5f);
         Assert.True(Active("Customers/Right"));
         Assert.False(Active("Customers/Left"));
@@ -48,6 +49,7 @@ public class KitchenTests : GameTest
         Host.Wait(1f);
         Assert.True(Active("Customers/Middle/RecipeBox/3"));
         Assert.Equal(3, Part<CustomerRecipe>("Customers/Middle").recipeThreeCounter);
+        Assert.Equal(Part<CustomerRecipe>("Customers/Middle").value, Game.C1R1);
     }
 
     [Fact]
@@ -117,6 +119,14 @@ public class KitchenTests : GameTest
         Assert.Equal(("minced", "direct", "cooker", "StrawberryDonut"), (hand.Type, hand.Terminal, hand.Stove, hand.recipeName));
         Assert.Equal("Chopping0_4", hand.sprite.name);
         Assert.Equal(0f, Part<Image>("Tables/SlicingTable1").color.a);
+
+        // Minced food keeps its own tawa animation, not that of what the hand held in between.
+        StartLevel(9, "CameraTutorial=1 ItemUnlockFoodsChocolateDonut=1 ItemUnlockFoodsMuffin=1 BlenderUpgrade=1");
+        Tap("Foods/Muffin", "Tables/SlicingTable1", "Foods/ChocolateDonut", "Stoves/Tawa1");
+        Host.Wait(4.5f);
+        Tap("Tables/SlicingTable1", "Stoves/Tawa2");
+        var animations = Host.Find("Stoves/Tawa2/Fire/Animation").GetComponents<SpriteAnimation>();
+        Assert.Equal((true, false), (animations[0].enabled, animations[1].enabled));
     }
 
     [Fact]
@@ -180,7 +190,8 @@ public class KitchenTests : GameTest
     [Fact]
     public void ServingTicksATwoItemOrderAndPaysItsSceneValueWhenComplete()
     {
-        StartLevel(3, "CameraTutorial=1 AvailableRecipes=1");
+        // Two recipes are available, and the second is ordered.
+        StartLevel(3, "CameraTutorial=1 OneTime1=1 AvailableRecipes=2");
         Host.Wait(1f);
         var order = Part<CustomerRecipe>("Customers/Middle");
         int value = order.value;
@@ -198,6 +209,16 @@ public class KitchenTests : GameTest
         Assert.Equal(value.ToString(), Text("HUD/Coins"));
         Assert.False(Active("Customers/Middle"));
         Assert.Equal(1, Game.successfulCustomersServed);
+
+        // A served item is not taken again.
+        Assert.Equal(("GlazedDonut", "StrawberryDonut"), (Part<CustomerRecipe>("Customers/Right").recipeName1, Part<CustomerRecipe>("Customers/Right").recipeName2));
+        Tap("Foods/GlazedDonut", "Stoves/Cooker1", "Foods/GlazedDonut", "Stoves/Cooker2");
+        Host.Wait(6f);
+        Tap("Stoves/Cooker1", "Stoves/Cooker2", "Customers/Right", "Customers/Right");
+        Assert.True(Active("Customers/Right/RecipeBox/2/Tick1"));
+        Assert.True(Active("Customers/Right"));
+        Assert.Equal(value.ToString(), Text("HUD/Coins"));
+        Assert.False(Game.isChefLeftHandFree);
     }
 
     [Fact]
@@ -207,12 +228,16 @@ public class KitchenTests : GameTest
         Host.Wait(6f);
         var order = Part<CustomerRecipe>("Customers/Right");
         int value = order.value;
-        Assert.Equal(3, order.recipeThreeCounter);
+        Assert.Equal(("StrawberryDonut", "GlazedDonut", "StrawberryDonut", 3), (order.recipeName3, order.recipeName4, order.recipeName5, order.recipeThreeCounter));
         Tap("Foods/GlazedDonut", "Stoves/Cooker1", "Foods/GlazedDonut", "Stoves/Cooker2");
         Host.Wait(6f);
         Tap("Stoves/Cooker1", "Stoves/Cooker2", "Customers/Right", "Customers/Right");
-        Assert.True(Active("Customers/Right/RecipeBox/3/Tick1"));
-        Cook("GlazedDonut");
+        Assert.True(Active("Customers/Right/RecipeBox/3/Tick2"));
+        Assert.Equal(2, order.recipeThreeCounter);
+        Assert.False(Game.isChefLeftHandFree);
+        Cook("StrawberryDonut");
+        Tap("Customers/Right");
+        Cook("StrawberryDonut");
         Tap("Customers/Right");
         Assert.False(Active("Customers/Right"));
         Assert.Equal(value.ToString(), Text("HUD/Coins"));

@@ -52,11 +52,11 @@ public class UnlockTests : GameTest
     [Fact]
     public void AnItemStaysLockedBelowItsLevel()
     {
-        Launch("CameraTutorial=1 UNLOCKED_LEVELS=7 ItemUnlockFoodsCoffee=0 ItemUnlockSlicingTable3=0");
+        Launch("CameraTutorial=1 UNLOCKED_LEVELS=7 ItemUnlockFoodsMuffin=0 ItemUnlockSlicingTable3=0");
         Tap("7");
-        Assert.False(Part<Button>("Foods/Coffee").enabled);
+        Assert.False(Part<Button>("Foods/Muffin").enabled);
         Assert.False(Part<Image>("Tables/SlicingTable3").enabled);
-        Assert.Equal(0, PlayerPrefs.GetInt("ItemUnlockFoodsCoffee"));
+        Assert.Equal(0, PlayerPrefs.GetInt("ItemUnlockFoodsMuffin"));
     }
 
     [Fact]
@@ -72,7 +72,7 @@ public class UnlockTests : GameTest
     }
 
     [Fact]
-    public void AnIngredientShowsAtExactlyItsLevelAndTakesTheUpgradedSprite()
+    public void AnIngredientShowsFromItsLevelAndTakesTheUpgradedSprite()
     {
         Launch("ItemUnlockCheese=0 ItemUnlockLettuce=0 KetchupMarketUpgrade=1");
         GameManager.Instance.currentLevel = 3;
@@ -86,7 +86,7 @@ public class UnlockTests : GameTest
         GameManager.Instance.currentLevel = 4;
         Host.Load("BurgerScene");
         Assert.True(Part<Image>("Cheese").enabled);
-        Assert.False(Part<Image>("Ketchup").enabled);
+        Assert.True(Part<Image>("Ketchup").enabled);
         Assert.Equal("KetchupUpgraded", Part<Image>("Ketchup").sprite.name);
         Assert.Equal("Cheese", Part<Image>("Cheese").sprite.name);
     }
