@@ -461,7 +461,7 @@ public partial class Gameplay : BaseMenu
             }
             else
             {
-                if (GameManager.Instance.middleWindowEngaged == false && GameManager.Instance.rightWindowEngaged == false && GameManager.Instance.leftWindowEngaged == false)
+                if (GameManager.Instance.middleWindowEngaged == false && GameManager.Instance.rightWindowEngaged == false && GameManager.Instance.leftWindowEngaged == false && !passDialog.activeSelf && !failDialog.activeSelf && !RateUsDialog.activeSelf)
                 {
                     Debug.Log("GAME END");
                     GameEnd();
