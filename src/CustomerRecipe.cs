@@ -23,6 +23,10 @@ public class CustomerRecipe : MonoBehaviour
     /// </summary>
     public GameObject typeTwo
     {
-        get { return transform.Find("RecipeBox").Find(transform.Find("RecipeBox").Find("3").gameObject.activeSelf ? "3" : "2").gameObject; }
+        get
+        {
+            Transform box = transform.Find("RecipeBox");
+            return box.Find(box.Find("3").gameObject.activeSelf ? "3" : "2").gameObject;
+        }
     }
 }

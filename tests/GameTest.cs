@@ -87,6 +87,14 @@ public abstract class GameTest : IDisposable
         }
     }
 
+    /// <summary>Cooks two GlazedDonuts at once and brings them into both hands.</summary>
+    protected static void CookTwoGlazedDonuts()
+    {
+        Tap("Foods/GlazedDonut", "Stoves/Cooker1", "Foods/GlazedDonut", "Stoves/Cooker2");
+        Host.Wait(6f);
+        Tap("Stoves/Cooker1", "Stoves/Cooker2");
+    }
+
     /// <summary>Serves the one customer of a level-one game and waits for the level's end.</summary>
     protected static void ServeLevelOne()
     {

@@ -212,9 +212,8 @@ public class KitchenTests : GameTest
 
         // A served item is not taken again.
         Assert.Equal(("GlazedDonut", "StrawberryDonut"), (Part<CustomerRecipe>("Customers/Right").recipeName1, Part<CustomerRecipe>("Customers/Right").recipeName2));
-        Tap("Foods/GlazedDonut", "Stoves/Cooker1", "Foods/GlazedDonut", "Stoves/Cooker2");
-        Host.Wait(6f);
-        Tap("Stoves/Cooker1", "Stoves/Cooker2", "Customers/Right", "Customers/Right");
+        CookTwoGlazedDonuts();
+        Tap("Customers/Right", "Customers/Right");
         Assert.True(Active("Customers/Right/RecipeBox/2/Tick1"));
         Assert.True(Active("Customers/Right"));
         Assert.Equal(value.ToString(), Text("HUD/Coins"));
@@ -229,9 +228,8 @@ public class KitchenTests : GameTest
         var order = Part<CustomerRecipe>("Customers/Right");
         int value = order.value;
         Assert.Equal(("StrawberryDonut", "GlazedDonut", "StrawberryDonut", 3), (order.recipeName3, order.recipeName4, order.recipeName5, order.recipeThreeCounter));
-        Tap("Foods/GlazedDonut", "Stoves/Cooker1", "Foods/GlazedDonut", "Stoves/Cooker2");
-        Host.Wait(6f);
-        Tap("Stoves/Cooker1", "Stoves/Cooker2", "Customers/Right", "Customers/Right");
+        CookTwoGlazedDonuts();
+        Tap("Customers/Right", "Customers/Right");
         Assert.True(Active("Customers/Right/RecipeBox/3/Tick2"));
         Assert.Equal(2, order.recipeThreeCounter);
         Assert.False(Game.isChefLeftHandFree);

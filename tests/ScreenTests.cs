@@ -28,9 +28,9 @@ public class ScreenTests : GameTest
         StartLevel(2, "CameraTutorial=1 RateUs=1");
         Host.Wait(1f);
         Cook("GlazedDonut");
-        Tap("Customers/Middle", "Foods/GlazedDonut", "Stoves/Cooker1", "Foods/GlazedDonut", "Stoves/Cooker2");
-        Host.Wait(6f);
-        Tap("Stoves/Cooker1", "Stoves/Cooker2", "Customers/Middle", "Customers/Right");
+        Tap("Customers/Middle");
+        CookTwoGlazedDonuts();
+        Tap("Customers/Middle", "Customers/Right");
         Host.Wait(6f);
         Assert.Equal(("3", "30"), (Text("PassDialog/Customers/served"), Text("PassDialog/Coins/coins")));
         Assert.Equal(45, PlayerPrefs.GetInt("TotalCoins"));
