@@ -1,4 +1,4 @@
 /*
- * Stand-in for DOTween (DG.Tweening): Gameplay.3.cs imports the namespace and uses nothing of it.
+ * Stand-in for DOTween (DG.Tweening): Gameplay.StationTaps.cs imports the namespace and uses nothing of it.
  */
 namespace DG.Tweening { }
