@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using ConsoliDLL;
 using UnityEngine.UI;
 
 public partial class Gameplay : BaseMenu

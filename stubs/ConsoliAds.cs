@@ -1,11 +1,8 @@
 /*
- * Stand-in for the ConsoliAds ad service (and its namespace ConsoliDLL): shows no ad. It prints
- * what it was asked to show, and a rewarded video counts as watched to its end at once, raising
- * onRewardedVideoAdCompletedEvent.
+ * Stand-in for the ConsoliAds ad service: shows no ad. It prints what it was asked to show, and a
+ * rewarded video counts as watched to its end at once, raising onRewardedVideoAdCompletedEvent.
  */
 using UnityEngine;
-
-namespace ConsoliDLL { }
 
 public class ConsoliAds
 {
