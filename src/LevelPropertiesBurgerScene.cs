@@ -54,14 +54,14 @@ public class LevelPropertiesBurgerScene : MonoBehaviour {
 			gameObject.GetComponent<TweenScale>().PlayForward();
 			PlayerPrefs.Save ();
         }
-		int somename = PlayerPrefs.GetInt ("UNLOCKED_LEVELS");
+		int unlockedLevels = PlayerPrefs.GetInt ("UNLOCKED_LEVELS");
 		Debug.Log (PlayerPrefs.GetInt ("UNLOCKED_LEVELS"));
 		// The name must parse as an integer. With 3 levels unlocked, buttons 1 to 3 become
 		// interactable and only button 3 gets the particle.
 		if (int.Parse (gameObject.name) <= PlayerPrefs.GetInt ("UNLOCKED_LEVELS")) {
 			GetComponent<Button> ().interactable = true;
 		}
-		if (gameObject.name == somename.ToString ()) {
+		if (gameObject.name == unlockedLevels.ToString ()) {
             particle.SetActive (true);
         } else {
             particle.SetActive (false);

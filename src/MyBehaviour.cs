@@ -11,10 +11,10 @@ public class MyBehaviour : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        MyEvent.AddListener(abc);
+        MyEvent.AddListener(EmptyListener);
     }
 
-   void abc(){ 
+   void EmptyListener(){ 
 
     }
 
