@@ -9,9 +9,7 @@ public partial class Gameplay : BaseMenu
 	{
 		if(recipeType == 1)
 		{
-			int randValue;
-
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
+			int randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[1].transform.Find("RecipeBox").Find("1").Find("Recipe").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 
@@ -25,8 +23,7 @@ public partial class Gameplay : BaseMenu
 
 		else if(recipeType == 2)
 		{
-			int randValue;
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
+			int randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[1].transform.Find("RecipeBox").Find("2").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 			this.customers[1].transform.Find("RecipeBox").Find("2").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
@@ -45,8 +42,7 @@ public partial class Gameplay : BaseMenu
 
 		else if(recipeType == 3)
 		{
-			int randValue;
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
+			int randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[1].transform.Find("RecipeBox").Find("3").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 			this.customers[1].transform.Find("RecipeBox").Find("3").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
@@ -82,9 +78,7 @@ public partial class Gameplay : BaseMenu
 	{
 		if(recipeType == 1)
 		{
-			int randValue;
-
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
+			int randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[2].transform.Find("RecipeBox").Find("1").Find("Recipe").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 
@@ -98,8 +92,7 @@ public partial class Gameplay : BaseMenu
 
 		else if(recipeType == 2)
 		{
-			int randValue;
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
+			int randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[2].transform.Find("RecipeBox").Find("2").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 			this.customers[2].transform.Find("RecipeBox").Find("2").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().SetNativeSize();
@@ -117,8 +110,7 @@ public partial class Gameplay : BaseMenu
 		}
 		else if(recipeType == 3)
 		{
-			int randValue;
-			randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
+			int randValue = UnityEngine.Random.Range (1, PlayerPrefs.GetInt("AvailableRecipes") + 1);
 
 			this.customers[2].transform.Find("RecipeBox").Find("3").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().sprite = this.cookedFoodSprites[randValue - 1];
 			this.customers[2].transform.Find("RecipeBox").Find("3").Find("Recipe1").GetComponent<UnityEngine.UI.Image>().SetNativeSize();

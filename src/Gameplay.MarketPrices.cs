@@ -7,7 +7,7 @@ public void PriceCheckAndDim () {
 
     // Strawberry
     if (PlayerPrefs.GetInt("StrawberryUpgrade") == 0) {
-        if (int.Parse(Market.transform.Find("Strawberry").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text.ToString()) > PlayerPrefs.GetInt("TotalCoins")) {
+        if (int.Parse(Market.transform.Find("Strawberry").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text) > PlayerPrefs.GetInt("TotalCoins")) {
             Market.transform.Find("Strawberry").gameObject.GetComponent<Button>().interactable = false;
             Market.transform.Find("Strawberry").Find("PriceTag").gameObject.GetComponent<Image>().color = Color.gray;
             Market.transform.Find("Strawberry").Find("PriceTag").Find("Coinimage").gameObject.GetComponent<Image>().color = Color.gray;
@@ -24,7 +24,7 @@ public void PriceCheckAndDim () {
 
     // Chocolate
     if (PlayerPrefs.GetInt("ChocolateUpgrade") == 0) {
-        if (int.Parse(Market.transform.Find("Chocolate").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text.ToString()) > PlayerPrefs.GetInt("TotalCoins")) {
+        if (int.Parse(Market.transform.Find("Chocolate").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text) > PlayerPrefs.GetInt("TotalCoins")) {
             Market.transform.Find("Chocolate").gameObject.GetComponent<Button>().interactable = false;
             Market.transform.Find("Chocolate").Find("PriceTag").gameObject.GetComponent<Image>().color = Color.gray;
             Market.transform.Find("Chocolate").Find("PriceTag").Find("Coinimage").gameObject.GetComponent<Image>().color = Color.gray;
@@ -41,7 +41,7 @@ public void PriceCheckAndDim () {
 
     // Sprinkles
     if (PlayerPrefs.GetInt("SprinklesUpgrade") == 0) {
-        if (int.Parse(Market.transform.Find("Sprinkles").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text.ToString()) > PlayerPrefs.GetInt("TotalCoins")) {
+        if (int.Parse(Market.transform.Find("Sprinkles").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text) > PlayerPrefs.GetInt("TotalCoins")) {
             Market.transform.Find("Sprinkles").gameObject.GetComponent<Button>().interactable = false;
             Market.transform.Find("Sprinkles").Find("PriceTag").gameObject.GetComponent<Image>().color = Color.gray;
             Market.transform.Find("Sprinkles").Find("PriceTag").Find("Coinimage").gameObject.GetComponent<Image>().color = Color.gray;
@@ -58,7 +58,7 @@ public void PriceCheckAndDim () {
 
     // Marshmallows
     if (PlayerPrefs.GetInt("MarshmallowsUpgrade") == 0) {
-        if (int.Parse(Market.transform.Find("Marshmallows").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text.ToString()) > PlayerPrefs.GetInt("TotalCoins")) {
+        if (int.Parse(Market.transform.Find("Marshmallows").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text) > PlayerPrefs.GetInt("TotalCoins")) {
             Market.transform.Find("Marshmallows").gameObject.GetComponent<Button>().interactable = false;
             Market.transform.Find("Marshmallows").Find("PriceTag").gameObject.GetComponent<Image>().color = Color.gray;
             Market.transform.Find("Marshmallows").Find("PriceTag").Find("Coinimage").gameObject.GetComponent<Image>().color = Color.gray;
@@ -75,7 +75,7 @@ public void PriceCheckAndDim () {
 
     // Tray
     if (PlayerPrefs.GetInt("TrayUpgrade") == 0) {
-        if (int.Parse(Market.transform.Find("Tray").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text.ToString()) > PlayerPrefs.GetInt("TotalCoins")) {
+        if (int.Parse(Market.transform.Find("Tray").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text) > PlayerPrefs.GetInt("TotalCoins")) {
             Market.transform.Find("Tray").gameObject.GetComponent<Button>().interactable = false;
             Market.transform.Find("Tray").Find("PriceTag").gameObject.GetComponent<Image>().color = Color.gray;
             Market.transform.Find("Tray").Find("PriceTag").Find("Coinimage").gameObject.GetComponent<Image>().color = Color.gray;
@@ -92,7 +92,7 @@ public void PriceCheckAndDim () {
 
     // Donuts
     if (PlayerPrefs.GetInt("DonutsUpgrade") == 0) {
-        if (int.Parse(Market.transform.Find("Donuts").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text.ToString()) > PlayerPrefs.GetInt("TotalCoins")) {
+        if (int.Parse(Market.transform.Find("Donuts").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text) > PlayerPrefs.GetInt("TotalCoins")) {
             Market.transform.Find("Donuts").gameObject.GetComponent<Button>().interactable = false;
             Market.transform.Find("Donuts").Find("PriceTag").gameObject.GetComponent<Image>().color = Color.gray;
             Market.transform.Find("Donuts").Find("PriceTag").Find("Coinimage").gameObject.GetComponent<Image>().color = Color.gray;
@@ -109,7 +109,7 @@ public void PriceCheckAndDim () {
 
     // Blender
     if (PlayerPrefs.GetInt("BlenderUpgrade") == 0) {
-        if (int.Parse(Market.transform.Find("Blender").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text.ToString()) > PlayerPrefs.GetInt("TotalCoins")) {
+        if (int.Parse(Market.transform.Find("Blender").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text) > PlayerPrefs.GetInt("TotalCoins")) {
             Market.transform.Find("Blender").gameObject.GetComponent<Button>().interactable = false;
             Market.transform.Find("Blender").Find("PriceTag").gameObject.GetComponent<Image>().color = Color.gray;
             Market.transform.Find("Blender").Find("PriceTag").Find("Coinimage").gameObject.GetComponent<Image>().color = Color.gray;
@@ -126,7 +126,7 @@ public void PriceCheckAndDim () {
 
     // Shake
     if (PlayerPrefs.GetInt("ShakeUpgrade") == 0) {
-        if (int.Parse(Market.transform.Find("Shake").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text.ToString()) > PlayerPrefs.GetInt("TotalCoins")) {
+        if (int.Parse(Market.transform.Find("Shake").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text) > PlayerPrefs.GetInt("TotalCoins")) {
             Market.transform.Find("Shake").gameObject.GetComponent<Button>().interactable = false;
             Market.transform.Find("Shake").Find("PriceTag").gameObject.GetComponent<Image>().color = Color.gray;
             Market.transform.Find("Shake").Find("PriceTag").Find("Coinimage").gameObject.GetComponent<Image>().color = Color.gray;
@@ -143,7 +143,7 @@ public void PriceCheckAndDim () {
 
     // Churo
     if (PlayerPrefs.GetInt("ChuroUpgrade") == 0) {
-        if (int.Parse(Market.transform.Find("Churo").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text.ToString()) > PlayerPrefs.GetInt("TotalCoins")) {
+        if (int.Parse(Market.transform.Find("Churo").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text) > PlayerPrefs.GetInt("TotalCoins")) {
             Market.transform.Find("Churo").gameObject.GetComponent<Button>().interactable = false;
             Market.transform.Find("Churo").Find("PriceTag").gameObject.GetComponent<Image>().color = Color.gray;
             Market.transform.Find("Churo").Find("PriceTag").Find("Coinimage").gameObject.GetComponent<Image>().color = Color.gray;
@@ -160,7 +160,7 @@ public void PriceCheckAndDim () {
 
     // Donut Price
     if (PlayerPrefs.GetInt("DonutsPriceUpgrade") == 0) {
-        if (int.Parse(Market.transform.Find("DonutsPrice").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text.ToString()) > PlayerPrefs.GetInt("TotalCoins")) {
+        if (int.Parse(Market.transform.Find("DonutsPrice").Find("PriceTag").Find("Price").gameObject.GetComponent<Text>().text) > PlayerPrefs.GetInt("TotalCoins")) {
             Market.transform.Find("DonutsPrice").gameObject.GetComponent<Button>().interactable = false;
             Market.transform.Find("DonutsPrice").Find("PriceTag").gameObject.GetComponent<Image>().color = Color.gray;
             Market.transform.Find("DonutsPrice").Find("PriceTag").Find("Coinimage").gameObject.GetComponent<Image>().color = Color.gray;

@@ -31,9 +31,7 @@ public partial class Gameplay : BaseMenu
                     Debug.Log("Matched");
                     isChefRightHandFree = true;
                     successfulCustomersServed++;
-                    int u = int.Parse((totalCoinsText.text).ToString());
-                    u += Recipe.value;
-                    totalCoinsText.text = u.ToString();
+                    totalCoinsText.text = (int.Parse(totalCoinsText.text) + Recipe.value).ToString();
                     coinparticle.SetActive(true);
                     if (Recipe.CustomerID == 1)
                     {
@@ -70,9 +68,7 @@ public partial class Gameplay : BaseMenu
                     Debug.Log("Matched");
                     isChefLeftHandFree = true;
                     successfulCustomersServed++;
-                    int u = int.Parse((totalCoinsText.text).ToString());
-                    u += Recipe.value;
-                    totalCoinsText.text = u.ToString();
+                    totalCoinsText.text = (int.Parse(totalCoinsText.text) + Recipe.value).ToString();
                     coinparticle.SetActive(true);
                     if (Recipe.CustomerID == 1)
                     {
@@ -118,23 +114,21 @@ public partial class Gameplay : BaseMenu
                         Recipe.recipeTwoCounter--;
                         if (Singleton<GameManager>.Instance.rightHandFood.recipeName == Recipe.recipeName1)
                         {
-                            Recipe .typeTwo.transform.Find("Recipe1").gameObject.SetActive(false);
-                            Recipe .typeTwo.transform.Find("Tick1").gameObject.SetActive(true);
+                            Recipe.typeTwo.transform.Find("Recipe1").gameObject.SetActive(false);
+                            Recipe.typeTwo.transform.Find("Tick1").gameObject.SetActive(true);
                             Recipe.recipeName1 = "";
                         }
                         else if (Singleton<GameManager>.Instance.rightHandFood.recipeName == Recipe.recipeName2)
                         {
-                            Recipe .typeTwo.transform.Find("Recipe2").gameObject.SetActive(false);
-                            Recipe .typeTwo.transform.Find("Tick2").gameObject.SetActive(true);
+                            Recipe.typeTwo.transform.Find("Recipe2").gameObject.SetActive(false);
+                            Recipe.typeTwo.transform.Find("Tick2").gameObject.SetActive(true);
                             Recipe.recipeName2 = "";
                         }
                         if (Recipe.recipeTwoCounter == 0)
                         {
                             Singleton<SoundManager>.Instance.PlayOneShots(Singleton<SoundManager>.Instance.CoinCollect);
                             successfulCustomersServed++;
-                            int u = int.Parse((totalCoinsText.text).ToString());
-                            u += Recipe.value;
-                            totalCoinsText.text = u.ToString();
+                            totalCoinsText.text = (int.Parse(totalCoinsText.text) + Recipe.value).ToString();
                             coinparticle.SetActive(true);
                             if (Recipe.CustomerID == 1)
                             {
@@ -191,9 +185,7 @@ public partial class Gameplay : BaseMenu
                         {
                             Singleton<SoundManager>.Instance.PlayOneShots(Singleton<SoundManager>.Instance.CoinCollect);
                             successfulCustomersServed++;
-                            int u = int.Parse((totalCoinsText.text).ToString());
-                            u += Recipe.value;
-                            totalCoinsText.text = u.ToString();
+                            totalCoinsText.text = (int.Parse(totalCoinsText.text) + Recipe.value).ToString();
                             coinparticle.SetActive(true);
                             if (Recipe.CustomerID == 1)
                             {
@@ -262,9 +254,7 @@ public partial class Gameplay : BaseMenu
                         {
                             Singleton<SoundManager>.Instance.PlayOneShots(Singleton<SoundManager>.Instance.CoinCollect);
                             successfulCustomersServed++;
-                            int u = int.Parse((totalCoinsText.text).ToString());
-                            u += Recipe.value;
-                            totalCoinsText.text = u.ToString();
+                            totalCoinsText.text = (int.Parse(totalCoinsText.text) + Recipe.value).ToString();
                             coinparticle.SetActive(true);
                             if (Recipe.CustomerID == 1)
                             {
@@ -327,9 +317,7 @@ public partial class Gameplay : BaseMenu
                         {
                             Singleton<SoundManager>.Instance.PlayOneShots(Singleton<SoundManager>.Instance.CoinCollect);
                             successfulCustomersServed++;
-                            int u = int.Parse((totalCoinsText.text).ToString());
-                            u += Recipe.value;
-                            totalCoinsText.text = u.ToString();
+                            totalCoinsText.text = (int.Parse(totalCoinsText.text) + Recipe.value).ToString();
                             coinparticle.SetActive(true);
                             if (Recipe.CustomerID == 1)
                             {

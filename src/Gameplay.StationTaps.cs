@@ -15,7 +15,7 @@ public partial class Gameplay : BaseMenu
             {
                 isChefRightHandFree = true;
                 board.isCutterFree = false;
-                Color white = cuttingTables[board.ID].GetComponent<Image>().color; ;
+                Color white = cuttingTables[board.ID].GetComponent<Image>().color;
                 white.a = 1;
                 cuttingTables[board.ID].GetComponent<Image>().color = white;
                 cuttingTables[board.ID].GetComponent<CuttingBoard>().sprite = Singleton<GameManager>.Instance.rightHandFood.sprite;
@@ -38,7 +38,7 @@ public partial class Gameplay : BaseMenu
             {
                 isChefLeftHandFree = true;
                 board.isCutterFree = false;
-                Color white = cuttingTables[board.ID].GetComponent<Image>().color; ;
+                Color white = cuttingTables[board.ID].GetComponent<Image>().color;
                 white.a = 1;
                 cuttingTables[board.ID].GetComponent<Image>().color = white;
                 cuttingTables[board.ID].GetComponent<CuttingBoard>().sprite = Singleton<GameManager>.Instance.leftHandFood.sprite;
@@ -73,7 +73,7 @@ public partial class Gameplay : BaseMenu
             {
                 isChefRightHandFree = false;
                 board.isCutterFree = true;
-                Color white = cuttingTables[board.ID].GetComponent<Image>().color; ;
+                Color white = cuttingTables[board.ID].GetComponent<Image>().color;
                 white.a = 0;
                 cuttingTables[board.ID].GetComponent<Image>().color = white;
                 Singleton<GameManager>.Instance.rightHandFood.sprite = cuttingTables[board.ID].GetComponent<Image>().sprite;
@@ -95,7 +95,7 @@ public partial class Gameplay : BaseMenu
             {
                 isChefLeftHandFree = false;
                 board.isCutterFree = true;
-                Color white = cuttingTables[board.ID].GetComponent<Image>().color; ;
+                Color white = cuttingTables[board.ID].GetComponent<Image>().color;
                 white.a = 0;
                 cuttingTables[board.ID].GetComponent<Image>().color = white;
                 Singleton<GameManager>.Instance.leftHandFood.sprite = cuttingTables[board.ID].GetComponent<Image>().sprite;
@@ -138,7 +138,7 @@ public partial class Gameplay : BaseMenu
 
                 isChefRightHandFree = true;
                 board.isMixingTableFree = false;
-                Color white = placeTables[board.ID].GetComponent<Image>().color; ;
+                Color white = placeTables[board.ID].GetComponent<Image>().color;
                 white.a = 1;
                 placeTables[board.ID].GetComponent<Image>().color = white;
                 placeTables[board.ID].GetComponent<MixingBoard>().sprite = Singleton<GameManager>.Instance.rightHandFood.sprite;
@@ -162,7 +162,7 @@ public partial class Gameplay : BaseMenu
             {
                 isChefLeftHandFree = true;
                 board.isMixingTableFree = false;
-                Color white = placeTables[board.ID].GetComponent<Image>().color; ;
+                Color white = placeTables[board.ID].GetComponent<Image>().color;
                 white.a = 1;
                 placeTables[board.ID].GetComponent<Image>().color = white;
                 placeTables[board.ID].GetComponent<MixingBoard>().sprite = Singleton<GameManager>.Instance.leftHandFood.sprite;
@@ -196,7 +196,7 @@ public partial class Gameplay : BaseMenu
             {
                 isChefRightHandFree = false;
                 board.isMixingTableFree = true;
-                Color white = placeTables[board.ID].GetComponent<Image>().color; ;
+                Color white = placeTables[board.ID].GetComponent<Image>().color;
                 white.a = 0;
                 placeTables[board.ID].GetComponent<Image>().color = white;
                 Singleton<GameManager>.Instance.rightHandFood.sprite = placeTables[board.ID].GetComponent<Image>().sprite;
@@ -219,7 +219,7 @@ public partial class Gameplay : BaseMenu
             {
                 isChefLeftHandFree = false;
                 board.isMixingTableFree = true;
-                Color white = placeTables[board.ID].GetComponent<Image>().color; ;
+                Color white = placeTables[board.ID].GetComponent<Image>().color;
                 white.a = 0;
                 placeTables[board.ID].GetComponent<Image>().color = white;
                 Singleton<GameManager>.Instance.leftHandFood.sprite = placeTables[board.ID].GetComponent<Image>().sprite;

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 
 public partial class Gameplay : BaseMenu
 {
-	/// Functions
 	/// <summary>
 	/// Burn stove.
 	/// </summary>
@@ -168,7 +167,7 @@ public partial class Gameplay : BaseMenu
 
 	public void GameEnd()
 	{
-		if (successfulCustomersServed == int.Parse (totalCustomersInLevel.text.ToString ())) {
+		if (successfulCustomersServed == int.Parse (totalCustomersInLevel.text)) {
 			
 			var rateUs = PlayerPrefs.GetInt ("RateUs");
 			if (rateUs == 0) {
@@ -302,15 +301,13 @@ public partial class Gameplay : BaseMenu
 		passDialog.transform.Find ("Customers").Find ("total").GetComponent<Text> ().text = totalCustomersInLevel.text;
 		passDialog.transform.Find ("Coins").Find ("coins").GetComponent<Text> ().text = totalCoinsText.text;
 
-		var total = PlayerPrefs.GetInt ("TotalCoins");
-		total += int.Parse (totalCoinsText.text.ToString ());
-		PlayerPrefs.SetInt ("TotalCoins", total);
+		PlayerPrefs.SetInt ("TotalCoins", PlayerPrefs.GetInt ("TotalCoins") + int.Parse (totalCoinsText.text));
 
 		StartCoroutine (ShowStar (starOne, 0.5f));
 		StartCoroutine (ShowStar (starTwo, 1.4f));
 		StartCoroutine (ShowStar (starThree, 2.5f));
 
-		/// Stars
+		// Stars
 		if (PlayerPrefs.GetInt (GameManager.Instance.currentLevel + "STARS") < 3) {
 			PlayerPrefs.SetInt (GameManager.Instance.currentLevel + "STARS", 3);
 		}

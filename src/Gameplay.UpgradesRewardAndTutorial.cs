@@ -50,7 +50,7 @@ public partial class Gameplay : BaseMenu
                         // price of 150 with 200 coins buys the item and leaves 50, while a
                         // price of 250 leaves everything unchanged. int.Parse throws if
                         // itemPrice holds anything but an integer.
-                        if ((int.Parse(itemPrice.text.ToString())) <= PlayerPrefs.GetInt("TotalCoins"))
+                        if (int.Parse(itemPrice.text) <= PlayerPrefs.GetInt("TotalCoins"))
                         {
                             // UpgradeCount counts purchases across all ten upgrades; each
                             // upgrade adds to it at most once because its flag blocks a second
@@ -62,12 +62,12 @@ public partial class Gameplay : BaseMenu
                             // The balance is read again here rather than reused from the
                             // comparison, then reduced by the same parsed price.
                             int TotalCoins = PlayerPrefs.GetInt("TotalCoins");
-                            TotalCoins -= (int.Parse(itemPrice.text.ToString()));
+                            TotalCoins -= int.Parse(itemPrice.text);
                             PlayerPrefs.SetInt("TotalCoins", TotalCoins);
                             // The amount reaches analytics as a float tagged with the item;
                             // for some items the tag differs from the case label (Chips,
                             // DonutBase, Machine, Burner).
-                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse((itemPrice.text.ToString())), "DonutMode", "Strawberry");
+                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse(itemPrice.text), "DonutMode", "Strawberry");
                             // OnCrossBtn hides the dialog and restores its Panel and
                             // FullUpgraded defaults, undoing the two SetActive calls above. A
                             // completed purchase therefore always ends with the dialog closed
@@ -81,7 +81,7 @@ public partial class Gameplay : BaseMenu
                             // Here AfterValue is read after OnCrossBtn has hidden the dialog.
                             // Transform.Find also finds inactive children, so the read still
                             // returns the text.
-                            PlayerPrefs.SetInt("PriceWithStrawberry", int.Parse((upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text).ToString()));
+                            PlayerPrefs.SetInt("PriceWithStrawberry", int.Parse(upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text));
 
                         }
                         // Save runs whether or not the purchase went through, writing any
@@ -99,21 +99,21 @@ public partial class Gameplay : BaseMenu
                     }
                     else if (PlayerPrefs.GetInt("ChocolateUpgrade") == 0)
                     {
-                        if ((int.Parse(itemPrice.text.ToString())) <= PlayerPrefs.GetInt("TotalCoins"))
+                        if (int.Parse(itemPrice.text) <= PlayerPrefs.GetInt("TotalCoins"))
                         {
                             PlayerPrefs.SetInt("UpgradeCount", PlayerPrefs.GetInt("UpgradeCount") + 1);
                             PlayerPrefs.SetInt("ChocolateUpgrade", 1);
                             upgradeDialog.transform.Find("FullUpgraded").gameObject.SetActive(true);
                             upgradeDialog.transform.Find("Panel").gameObject.SetActive(false);
                             int TotalCoins = PlayerPrefs.GetInt("TotalCoins");
-                            TotalCoins -= (int.Parse(itemPrice.text.ToString()));
+                            TotalCoins -= int.Parse(itemPrice.text);
                             PlayerPrefs.SetInt("TotalCoins", TotalCoins);
-                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse((itemPrice.text.ToString())), "DonutMode", "Chocolate");
+                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse(itemPrice.text), "DonutMode", "Chocolate");
                             // Unlike the other cases, the stored value is a sum of PriceDonut
                             // and AfterValue; for example, 10 and 4 give PriceWithChocolate
                             // 14. PriceDonut is read at purchase time, and nothing here
                             // updates the sum if PriceDonut changes later.
-                            PlayerPrefs.SetInt("PriceWithChocolate", PlayerPrefs.GetInt("PriceDonut", recipeValue[10]) + int.Parse((upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text).ToString()));
+                            PlayerPrefs.SetInt("PriceWithChocolate", PlayerPrefs.GetInt("PriceDonut", recipeValue[10]) + int.Parse(upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text));
                             // In this case the value is stored before OnCrossBtn runs, while
                             // the dialog is still open.
                             OnCrossBtn();
@@ -132,20 +132,20 @@ public partial class Gameplay : BaseMenu
                     }
                     else if (PlayerPrefs.GetInt("ChuroUpgrade") == 0)
                     {
-                        if ((int.Parse(itemPrice.text.ToString())) <= PlayerPrefs.GetInt("TotalCoins"))
+                        if (int.Parse(itemPrice.text) <= PlayerPrefs.GetInt("TotalCoins"))
                         {
                             PlayerPrefs.SetInt("UpgradeCount", PlayerPrefs.GetInt("UpgradeCount") + 1);
                             PlayerPrefs.SetInt("ChuroUpgrade", 1);
                             upgradeDialog.transform.Find("FullUpgraded").gameObject.SetActive(true);
                             upgradeDialog.transform.Find("Panel").gameObject.SetActive(false);
                             int TotalCoins = PlayerPrefs.GetInt("TotalCoins");
-                            TotalCoins -= (int.Parse(itemPrice.text.ToString()));
+                            TotalCoins -= int.Parse(itemPrice.text);
                             PlayerPrefs.SetInt("TotalCoins", TotalCoins);
                             // Churo is reported to analytics under the tag Chips.
-                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse((itemPrice.text.ToString())), "DonutMode", "Chips");
+                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse(itemPrice.text), "DonutMode", "Chips");
                             // Churo stores AfterValue directly as PriceChuro, without the
                             // PriceWith prefix used by the toppings.
-                            PlayerPrefs.SetInt("PriceChuro", int.Parse((upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text).ToString()));
+                            PlayerPrefs.SetInt("PriceChuro", int.Parse(upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text));
 
                             OnCrossBtn();
 
@@ -165,21 +165,21 @@ public partial class Gameplay : BaseMenu
                     }
                     else if (PlayerPrefs.GetInt("DonutsPriceUpgrade") == 0)
                     {
-                        if ((int.Parse(itemPrice.text.ToString())) <= PlayerPrefs.GetInt("TotalCoins"))
+                        if (int.Parse(itemPrice.text) <= PlayerPrefs.GetInt("TotalCoins"))
                         {
                             PlayerPrefs.SetInt("UpgradeCount", PlayerPrefs.GetInt("UpgradeCount") + 1);
                             PlayerPrefs.SetInt("DonutsPriceUpgrade", 1);
                             upgradeDialog.transform.Find("FullUpgraded").gameObject.SetActive(true);
                             upgradeDialog.transform.Find("Panel").gameObject.SetActive(false);
                             int TotalCoins = PlayerPrefs.GetInt("TotalCoins");
-                            TotalCoins -= (int.Parse(itemPrice.text.ToString()));
+                            TotalCoins -= int.Parse(itemPrice.text);
                             PlayerPrefs.SetInt("TotalCoins", TotalCoins);
-                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse((itemPrice.text.ToString())), "DonutMode", "DonutBase");
+                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse(itemPrice.text), "DonutMode", "DonutBase");
 
                             // The PriceDonut written here is the base that case 1 reads. The
                             // order in which Chocolate and DonutsPrice are bought therefore
                             // changes the stored chocolate value.
-                            PlayerPrefs.SetInt("PriceDonut", int.Parse((upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text).ToString()));
+                            PlayerPrefs.SetInt("PriceDonut", int.Parse(upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text));
 
                             OnCrossBtn();
 
@@ -198,17 +198,17 @@ public partial class Gameplay : BaseMenu
                     }
                     else if (PlayerPrefs.GetInt("BlenderUpgrade") == 0)
                     {
-                        if ((int.Parse(itemPrice.text.ToString())) <= PlayerPrefs.GetInt("TotalCoins"))
+                        if (int.Parse(itemPrice.text) <= PlayerPrefs.GetInt("TotalCoins"))
                         {
                             PlayerPrefs.SetInt("UpgradeCount", PlayerPrefs.GetInt("UpgradeCount") + 1);
                             PlayerPrefs.SetInt("BlenderUpgrade", 1);
                             upgradeDialog.transform.Find("FullUpgraded").gameObject.SetActive(true);
                             upgradeDialog.transform.Find("Panel").gameObject.SetActive(false);
                             int TotalCoins = PlayerPrefs.GetInt("TotalCoins");
-                            TotalCoins -= (int.Parse(itemPrice.text.ToString()));
+                            TotalCoins -= int.Parse(itemPrice.text);
                             PlayerPrefs.SetInt("TotalCoins", TotalCoins);
                             // Blender is reported to analytics under the tag Machine.
-                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse((itemPrice.text.ToString())), "DonutMode", "Machine");
+                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse(itemPrice.text), "DonutMode", "Machine");
                             PlayerPrefs.SetInt("BlenderUpgrade", 1);
                             // Blender changes capacity rather than price: Totalshakes becomes
                             // a fixed 2, and AfterValue is not read.
@@ -229,18 +229,18 @@ public partial class Gameplay : BaseMenu
                     }
                     else if (PlayerPrefs.GetInt("SprinklesUpgrade") == 0)
                     {
-                        if ((int.Parse(itemPrice.text.ToString())) <= PlayerPrefs.GetInt("TotalCoins"))
+                        if (int.Parse(itemPrice.text) <= PlayerPrefs.GetInt("TotalCoins"))
                         {
                             PlayerPrefs.SetInt("UpgradeCount", PlayerPrefs.GetInt("UpgradeCount") + 1);
                             PlayerPrefs.SetInt("SprinklesUpgrade", 1);
                             upgradeDialog.transform.Find("FullUpgraded").gameObject.SetActive(true);
                             upgradeDialog.transform.Find("Panel").gameObject.SetActive(false);
                             int TotalCoins = PlayerPrefs.GetInt("TotalCoins");
-                            TotalCoins -= (int.Parse(itemPrice.text.ToString()));
+                            TotalCoins -= int.Parse(itemPrice.text);
                             PlayerPrefs.SetInt("TotalCoins", TotalCoins);
-                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse((itemPrice.text.ToString())), "DonutMode", "Sprinkles");
+                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse(itemPrice.text), "DonutMode", "Sprinkles");
                             // Sprinkles stores AfterValue as PriceWithSprinkles.
-                            PlayerPrefs.SetInt("PriceWithSprinkles", int.Parse((upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text).ToString()));
+                            PlayerPrefs.SetInt("PriceWithSprinkles", int.Parse(upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text));
 
                             OnCrossBtn();
 
@@ -259,20 +259,20 @@ public partial class Gameplay : BaseMenu
                     }
                     else if (PlayerPrefs.GetInt("MarshmallowsUpgrade") == 0)
                     {
-                        if ((int.Parse(itemPrice.text.ToString())) <= PlayerPrefs.GetInt("TotalCoins"))
+                        if (int.Parse(itemPrice.text) <= PlayerPrefs.GetInt("TotalCoins"))
                         {
                             PlayerPrefs.SetInt("UpgradeCount", PlayerPrefs.GetInt("UpgradeCount") + 1);
                             PlayerPrefs.SetInt("MarshmallowsUpgrade", 1);
                             upgradeDialog.transform.Find("FullUpgraded").gameObject.SetActive(true);
                             upgradeDialog.transform.Find("Panel").gameObject.SetActive(false);
                             int TotalCoins = PlayerPrefs.GetInt("TotalCoins");
-                            TotalCoins -= (int.Parse(itemPrice.text.ToString()));
+                            TotalCoins -= int.Parse(itemPrice.text);
                             PlayerPrefs.SetInt("TotalCoins", TotalCoins);
-                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse((itemPrice.text.ToString())), "DonutMode", "Marshmallows");
+                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse(itemPrice.text), "DonutMode", "Marshmallows");
 
                             // The value is stored under PriceWithMarshallows, the exact key
                             // any reader must use.
-                            PlayerPrefs.SetInt("PriceWithMarshallows", int.Parse((upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text).ToString()));
+                            PlayerPrefs.SetInt("PriceWithMarshallows", int.Parse(upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text));
 
                             OnCrossBtn();
                             Market.transform.Find("Marshmallows").Find("Celeberation").gameObject.SetActive(true);
@@ -290,19 +290,19 @@ public partial class Gameplay : BaseMenu
                     }
                     else if (PlayerPrefs.GetInt("ShakeUpgrade") == 0)
                     {
-                        if ((int.Parse(itemPrice.text.ToString())) <= PlayerPrefs.GetInt("TotalCoins"))
+                        if (int.Parse(itemPrice.text) <= PlayerPrefs.GetInt("TotalCoins"))
                         {
                             PlayerPrefs.SetInt("UpgradeCount", PlayerPrefs.GetInt("UpgradeCount") + 1);
                             PlayerPrefs.SetInt("ShakeUpgrade", 1);
                             upgradeDialog.transform.Find("FullUpgraded").gameObject.SetActive(true);
                             upgradeDialog.transform.Find("Panel").gameObject.SetActive(false);
                             int TotalCoins = PlayerPrefs.GetInt("TotalCoins");
-                            TotalCoins -= (int.Parse(itemPrice.text.ToString()));
+                            TotalCoins -= int.Parse(itemPrice.text);
                             PlayerPrefs.SetInt("TotalCoins", TotalCoins);
-                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse((itemPrice.text.ToString())), "DonutMode", "Shake");
+                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse(itemPrice.text), "DonutMode", "Shake");
 
                             // Shake stores its new price as PriceDrink, taken from AfterValue.
-                            PlayerPrefs.SetInt("PriceDrink", int.Parse((upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text).ToString()));
+                            PlayerPrefs.SetInt("PriceDrink", int.Parse(upgradeDialog.transform.Find("Panel").transform.Find("AfterValue").gameObject.GetComponent<Text>().text));
 
                             OnCrossBtn();
 
@@ -321,17 +321,17 @@ public partial class Gameplay : BaseMenu
                     }
                     else if (PlayerPrefs.GetInt("DonutsUpgrade") == 0)
                     {
-                        if ((int.Parse(itemPrice.text.ToString())) <= PlayerPrefs.GetInt("TotalCoins"))
+                        if (int.Parse(itemPrice.text) <= PlayerPrefs.GetInt("TotalCoins"))
                         {
                             PlayerPrefs.SetInt("UpgradeCount", PlayerPrefs.GetInt("UpgradeCount") + 1);
                             PlayerPrefs.SetInt("DonutsUpgrade", 1);
                             upgradeDialog.transform.Find("FullUpgraded").gameObject.SetActive(true);
                             upgradeDialog.transform.Find("Panel").gameObject.SetActive(false);
                             int TotalCoins = PlayerPrefs.GetInt("TotalCoins");
-                            TotalCoins -= (int.Parse(itemPrice.text.ToString()));
+                            TotalCoins -= int.Parse(itemPrice.text);
                             PlayerPrefs.SetInt("TotalCoins", TotalCoins);
                             // Donuts is reported to analytics under the tag Burner.
-                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse((itemPrice.text.ToString())), "DonutMode", "Burner");
+                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse(itemPrice.text), "DonutMode", "Burner");
                             // The burner upgrade sets DonutsOnBurner to a fixed 4; AfterValue
                             // is not read.
                             PlayerPrefs.SetInt("DonutsOnBurner", 4);
@@ -353,16 +353,16 @@ public partial class Gameplay : BaseMenu
                     }
                     else if (PlayerPrefs.GetInt("TrayUpgrade") == 0)
                     {
-                        if ((int.Parse(itemPrice.text.ToString())) <= PlayerPrefs.GetInt("TotalCoins"))
+                        if (int.Parse(itemPrice.text) <= PlayerPrefs.GetInt("TotalCoins"))
                         {
                             PlayerPrefs.SetInt("UpgradeCount", PlayerPrefs.GetInt("UpgradeCount") + 1);
                             PlayerPrefs.SetInt("TrayUpgrade", 1);
                             upgradeDialog.transform.Find("FullUpgraded").gameObject.SetActive(true);
                             upgradeDialog.transform.Find("Panel").gameObject.SetActive(false);
                             int TotalCoins = PlayerPrefs.GetInt("TotalCoins");
-                            TotalCoins -= (int.Parse(itemPrice.text.ToString()));
+                            TotalCoins -= int.Parse(itemPrice.text);
                             PlayerPrefs.SetInt("TotalCoins", TotalCoins);
-                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse((itemPrice.text.ToString())), "DonutMode", "Tray");
+                            GA_Analytics.RemoveVirtualCurrency("Coins", float.Parse(itemPrice.text), "DonutMode", "Tray");
                             // Tray likewise sets DonutsOnTray to a fixed 4, whatever the
                             // dialog shows.
                             PlayerPrefs.SetInt("DonutsOnTray", 4);
@@ -383,7 +383,7 @@ public partial class Gameplay : BaseMenu
         }
         // This runs for every click, matched or not, so the label always shows the saved balance.
         // PriceCheckAndDim runs only after the balance is final.
-        Market.transform.Find("TotalCoinsBG").Find("TotalCoins").gameObject.GetComponent<Text>().text = (PlayerPrefs.GetInt("TotalCoins")).ToString();
+        Market.transform.Find("TotalCoinsBG").Find("TotalCoins").gameObject.GetComponent<Text>().text = PlayerPrefs.GetInt("TotalCoins").ToString();
         PriceCheckAndDim();
     }
     
@@ -396,7 +396,7 @@ public partial class Gameplay : BaseMenu
     {
         Singleton<SoundManager>.Instance.PlayOneShots(Singleton<SoundManager>.Instance.Buttons[0]);
         upgradeDialog.transform.Find("FullUpgraded").gameObject.SetActive(false);
-        upgradeDialog.transform.Find("Panel").gameObject.SetActive(true); ;
+        upgradeDialog.transform.Find("Panel").gameObject.SetActive(true);
         upgradeDialog.SetActive(false);
         upgradeDialog.GetComponent<TweenPosition>().ResetToBeginning();
         upgradeBlackBG.SetActive(false);

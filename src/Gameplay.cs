@@ -237,42 +237,42 @@ public partial class Gameplay : BaseMenu
                 {
                     handTutorial.SetActive(false);
                     chefRecipe.SetActive(false);
-                    recipePanel.transform.Find(1.ToString()).Find("RecipePopUp").Find("Button").GetComponent<TweenScale>().PlayForward();
+                    recipePanel.transform.Find("1").Find("RecipePopUp").Find("Button").GetComponent<TweenScale>().PlayForward();
                 }
-                recipePanel.transform.Find(1.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("1").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 2:
-                recipePanel.transform.Find(2.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("2").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 3:
-                recipePanel.transform.Find(3.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("3").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 4:
-                recipePanel.transform.Find(4.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("4").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 5:
-                recipePanel.transform.Find(5.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("5").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 6:
-                recipePanel.transform.Find(6.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("6").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 7:
-                recipePanel.transform.Find(7.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("7").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 8:
-                recipePanel.transform.Find(8.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("8").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 9:
-                recipePanel.transform.Find(9.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("9").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 10:
-                recipePanel.transform.Find(10.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("10").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 11:
-                recipePanel.transform.Find(11.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("11").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
             case 12:
-                recipePanel.transform.Find(12.ToString()).Find("RecipePopUp").gameObject.SetActive(true);
+                recipePanel.transform.Find("12").Find("RecipePopUp").gameObject.SetActive(true);
                 break;
         }
     }
@@ -431,14 +431,12 @@ public partial class Gameplay : BaseMenu
     {
         if (GameManager.Instance.currentLevel >= 1 && GameManager.Instance.currentLevel <= 12)
         {
-            if (int.Parse((visitedCustomersInLevel.text).ToString()) < int.Parse((totalCustomersInLevel.text).ToString()))
+            if (int.Parse(visitedCustomersInLevel.text) < int.Parse(totalCustomersInLevel.text))
             {
                 if (GameManager.Instance.middleWindowEngaged == false)
                 {
                     GameManager.Instance.middleWindowEngaged = true;
-                    int j = int.Parse((visitedCustomersInLevel.text).ToString());
-                    j++;
-                    visitedCustomersInLevel.text = j.ToString();
+                    visitedCustomersInLevel.text = (int.Parse(visitedCustomersInLevel.text) + 1).ToString();
 
                     int rand = Random.Range(0, 5);
                     AssignRecipeCustomerMiddle(rand);
@@ -471,13 +469,11 @@ public partial class Gameplay : BaseMenu
     }
     public void CustomerAppearenceAfterInterval()
     {
-        if (int.Parse((visitedCustomersInLevel.text).ToString()) < int.Parse((totalCustomersInLevel.text).ToString()))
+        if (int.Parse(visitedCustomersInLevel.text) < int.Parse(totalCustomersInLevel.text))
         {
             CancelInvoke("CustomerAppearenceAfterInterval");
             GameManager.Instance.rightWindowEngaged = true;
-            int j = int.Parse((visitedCustomersInLevel.text).ToString());
-            j++;
-            visitedCustomersInLevel.text = j.ToString();
+            visitedCustomersInLevel.text = (int.Parse(visitedCustomersInLevel.text) + 1).ToString();
 
             int rand = Random.Range(0, 5);
             AssignRecipeCustomerRight(rand);
@@ -485,13 +481,11 @@ public partial class Gameplay : BaseMenu
     }
     public void CustomerAppearenceAfterInterval2()
     {
-        if (int.Parse((visitedCustomersInLevel.text).ToString()) < int.Parse((totalCustomersInLevel.text).ToString()))
+        if (int.Parse(visitedCustomersInLevel.text) < int.Parse(totalCustomersInLevel.text))
         {
             CancelInvoke("CustomerAppearenceAfterInterval2");
             GameManager.Instance.leftWindowEngaged = true;
-            int j = int.Parse((visitedCustomersInLevel.text).ToString());
-            j++;
-            visitedCustomersInLevel.text = j.ToString();
+            visitedCustomersInLevel.text = (int.Parse(visitedCustomersInLevel.text) + 1).ToString();
 
             int rand = Random.Range(0, 5);
             AssignRecipeCustomerLeft(rand);
